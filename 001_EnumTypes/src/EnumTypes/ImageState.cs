@@ -1,0 +1,10 @@
+namespace EnumTypes
+{
+    public enum ImageState
+    {
+        /// <summary>
+        /// The image shown in the status indicator.
+        /// </summary>
+        Tick, ContinueSpinner, CalibrationSpinner
+    }
+}
