@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 
-public class Combinations
+public static class Combinations
 {
     /// <summary>
     /// Returns every n-element subset of the list in index order. For 4 items and n = 2 that is 6
     /// arrays.
     /// </summary>
-    public static List<T[]> Choose<T>(IList<T> array, int n)
+    public static List<T[]> Choose<T>(this IList<T> array, int n)
     {
         List<T[]> allResults = new List<T[]>();
         _choose(array, n, 0, new T[n], allResults);

@@ -1,3 +1,4 @@
+using EnumTypes;
 using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using EnumTypes;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -178,7 +179,7 @@ public class InterpreterScript : MonoBehaviour
     private void ChargerScripts()
     {
         scriptNames = Directory.GetFiles(Application.streamingAssetsPath, "*" + ScriptExtension)
-                                .ToList()
+                                .OrderBy(fileName => fileName, StringComparer.Ordinal).ToList()
                                 .ConvertAll(fileName => Path.GetFileNameWithoutExtension(fileName))
                                 .Where(scriptName =>
                                 {
@@ -425,7 +426,7 @@ public class InterpreterScript : MonoBehaviour
             case 180:
                 x--;
             break;
-            case 235:
+            case 225:
                 x--;
                 y--;
             break;
@@ -836,7 +837,7 @@ public class InterpreterScript : MonoBehaviour
     /// </summary>
     private void chargerForme(string resolution)
     {
-        var fichiers = Directory.GetFiles(Application.streamingAssetsPath + "/forme", "forme_*.json").ToList();
+        var fichiers = Directory.GetFiles(Application.streamingAssetsPath + "/forme", "forme_*.json").OrderBy(nomFichier => nomFichier, StringComparer.Ordinal).ToList();
         if (fichiers.Count == 0)
         {
             throw  new InvalidDataException("Aucune forme enregistré !");

@@ -1,3 +1,4 @@
+using EnumTypes;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

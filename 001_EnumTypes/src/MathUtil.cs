@@ -1,14 +1,14 @@
 using System.Linq;
 using UnityEngine;
 
-public static class MathUtil
+public static partial class MathUtil
 {
     /// <summary>
     /// Per-component tolerance; a difference of 0.00001 or more counts as different.
     /// </summary>
     private const float Threshold = .00001f;
 
-    public static Vector3 RotateAroundPoint(Vector3 point, Vector3 pivot, Quaternion angle)
+    public static Vector3 RotateAroundPoint(this Vector3 point, Vector3 pivot, Quaternion angle)
     {
         return angle * (point - pivot) + pivot;
     }

@@ -1,3 +1,4 @@
+using EnumTypes;
 using System.Linq;
 using System.Collections.Generic;
 

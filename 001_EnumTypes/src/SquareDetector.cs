@@ -1,3 +1,4 @@
+using EnumTypes;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;

@@ -520,7 +520,7 @@ public class TangibleObjectScript : MonoBehaviour
         return movement;
     }
 
-    public void ApplyMovement(Movement? movement, bool isPlayerMovement)
+    public void ApplyMovement(Movement? movement, bool isPlayerMovement = false)
     {
         // If we are here, we need to update things.
         if (movement != null)

@@ -7,7 +7,6 @@
 // Missing XML comment for publicly visible type or member '...'
 #pragma warning disable 1591
 using Antlr4.Runtime.Misc;
-using IParseTreeVisitor = Antlr4.Runtime.Tree.IParseTreeVisitor;
 
 /// <summary>
 /// This interface defines a complete generic visitor for a parse tree produced

@@ -1,10 +1,6 @@
 using System;
 
-public class MathUtil {
-
-	public MathUtil() {
-		
-	}
+public static partial class MathUtil {
 
 	public static Double RadianToDegree(Double angle) {
 		// Example: Math.PI gives 180, and Math.PI/2 gives 90.
