@@ -557,7 +557,12 @@ namespace UnityEngine
         static string _pendingScene;
 
         public static Action<string> Output = Console.WriteLine;
-        public static string PlayerPrefsPath = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
+        private static string _prefsPath = Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.json");
+        public static string PlayerPrefsPath
+        {
+            get { return _prefsPath; }
+            set { _prefsPath = value; PlayerPrefs.Reload(); }
+        }
         public static bool QuitRequested { get; internal set; }
         public static string SceneName { get; private set; }
         public static int FrameCount { get; private set; }
@@ -595,7 +600,7 @@ namespace UnityEngine
             try { Scenes[name](); }
             finally { Loading = false; }
             foreach (var g in Objects.Where(g => g.InScene && g.transform.parent == null).ToList())
-                if (g.activeInHierarchy) AwakeAll(g);
+                if (g.InScene && g.activeInHierarchy) AwakeAll(g);
         }
         internal static void RequestScene(string name) { _pendingScene = name; }
 

@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Unity's part: the prefabs, the placeholder images and each scene's objects, built in code with
+/// the fields the inspector would set, and the handlers the scene's buttons and fields call.
+/// </summary>
+public static class Scenes
+{
+    /// <summary>What `press NAME [ARG]`, `select NAME INDEX` and `type NAME TEXT` call in the current scene.</summary>
+    public static readonly Dictionary<string, Action<string>> Handlers = new Dictionary<string, Action<string>>();
+
+    public static readonly Color Default = new Color(0.2f, 0.2f, 0.2f), Current = new Color(0.2f, 0.4f, 1f),
+        Failed = new Color(1f, 0.2f, 0.2f), Succeeded = new Color(0.2f, 0.7f, 0.3f);
+
+    public static void Register()
+    {
+        int grid = LayerMask.NameToLayer("GridLayer"), tangible = LayerMask.NameToLayer("TangibleLayer");
+        Engine.RegisterPrefab("Prefabs/Cell", cell =>
+        {
+            cell.tag = "Cell";
+            cell.layer = grid;
+            cell.AddComponent<BoxCollider2D>();
+            cell.AddComponent<SpriteRenderer>();
+            var shaker = cell.AddComponent<Shaker>();
+            shaker.Duration = 0.5f;
+            shaker.Magnitude = 0.1f;
+            cell.AddComponent<TrailRenderer>().enabled = false;
+            var arrow = new GameObject("Arrow");
+            arrow.AddComponent<SpriteRenderer>();
+            arrow.transform.parent = cell.transform;
+            arrow.transform.localScale = new Vector3(0.3f, 0.3f, 1);
+            var number = new GameObject("Number");
+            number.AddComponent<TextMesh>().characterSize = 0.5f;
+            number.transform.parent = cell.transform;
+        });
+        Engine.RegisterPrefab("Prefabs/TangibleObject", piece =>
+        {
+            piece.tag = "TangibleObject";
+            piece.layer = tangible;
+            piece.AddComponent<TangibleObjectScript>();
+            piece.AddComponent<PathRendererScript>().LineColor = Color.white;
+            for (var i = 0; i < 3; i++) piece.AddComponent<BoxCollider2D>();
+        });
+        Engine.RegisterPrefab("Prefabs/CodeLine", line => line.AddComponent<TextMesh>());
+        Engine.RegisterPrefab("Prefabs/PathConnector", connector =>
+        {
+            connector.tag = "PathConnector";
+            connector.AddComponent<SpriteRenderer>();
+        });
+        Engine.RegisterPrefab("Prefabs/LineContainer", container =>
+        {
+            container.tag = "LineContainer";
+            container.AddComponent<LineContainerScript>();
+            container.AddComponent<LineRenderer>();
+        });
+        foreach (var image in new[] { "introPopup", "anglesPopup", "multipleObjetsPopup", "boucleForPopup", "boucleTantQuePopup", "variablesConditionsPopup", "conditionsSiSinonPopup" })
+            Engine.RegisterResource("Images/" + image, new Texture2D(1, 1) { name = image });
+        Engine.RegisterResource("Images/CircleRing", new Sprite { name = "CircleRing" });
+        Engine.RegisterResource("Images/Tick", new Sprite { name = "Tick" });
+
+        Engine.RegisterScene("menu", () => Build(Menu));
+        Engine.RegisterScene("grid", () => Build(Grid));
+    }
+
+    static void Build(Action scene)
+    {
+        Handlers.Clear();
+        scene();
+    }
+
+    static GameObject Ui(string name, Transform parent = null)
+    {
+        var go = new GameObject(name);
+        go.AddComponent<RectTransform>();
+        if (parent != null) go.transform.parent = parent;
+        return go;
+    }
+
+    static Text Label(string name, string text = "", Transform parent = null)
+    {
+        var label = Ui(name, parent).AddComponent<Text>();
+        label.text = text;
+        return label;
+    }
+
+    static Button Button(string name, Action<string> onClick, Transform parent = null)
+    {
+        var go = Ui(name, parent);
+        go.AddComponent<Image>();
+        Handlers[name] = onClick;
+        return go.AddComponent<Button>();
+    }
+
+    static Dropdown Dropdown(string name, Action onChanged)
+    {
+        var dropdown = Ui(name).AddComponent<Dropdown>();
+        Handlers[name] = index =>
+        {
+            dropdown.value = int.Parse(index);
+            onChanged();
+        };
+        return dropdown;
+    }
+
+    static void Camera()
+    {
+        var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        camera.AddComponent<UnityEngine.Camera>();
+        camera.transform.position = new Vector3(0, 0, -10);
+    }
+
+    static GameObject Popup(string name)
+    {
+        var popup = Ui(name);
+        popup.SetActive(false);
+        return popup;
+    }
+
+    static void Menu()
+    {
+        Camera();
+        var menu = Ui("Menu").AddComponent<EventManagerScript>();
+        menu.MainPanelRectTransform = (RectTransform)menu.transform;
+        var session = Ui("session").AddComponent<InputField>();
+        Handlers["session"] = text =>
+        {
+            session.text = text;
+            menu.onUpdateSessionId();
+        };
+        menu.sessionId = session;
+        menu.GameModeDropdown = Dropdown("mode", menu.OnGameModeDropdownValueChanged);
+        menu.InteractionTypeDropdown = Dropdown("interaction", menu.OnInteractionTypeDropDownValueChanged);
+        menu.NavigationTypeDropdown = Dropdown("navigation", menu.OnNavigationTypeDropDownValueChanged);
+        menu.AideVisuelleCodeTypeDropdown = Dropdown("aid", menu.OnAidevisuelleCodeTypeDropDownValueChanged);
+        menu.PlayButton = Button("play", _ => menu.OnStartButtonPressed());
+        menu.Calibration = Button("calibrate", _ => menu.OnDoCalibrationButtonPressed());
+        menu.CheckCalibrationButton = Button("check-calibration", _ => menu.OnCheckCalibrationButtonPressed());
+        menu.DeleteCurrentCalibrationButton = Button("delete-calibration", _ => menu.OnDeleteCurrentCalibrationButton());
+        menu.DeleteAllCalibrationsButton = Button("delete-calibrations", _ => menu.OnDeleteAllCalibrationsButton());
+        Button("clear-scores", _ => menu.effacerScoresButtonClick());
+        Button("quit", _ => menu.OnQuit());
+    }
+
+    static void Grid()
+    {
+        Camera();
+        var detector = new GameObject("SquareDetector").AddComponent<SquareDetector>();
+        var grid = new GameObject("GridOrigin") { tag = "GridOrigin" }.AddComponent<GridScript>();
+        grid.CellColor = new Color(0.85f, 0.85f, 0.85f);
+        grid.RelativeCellSpacing = 0.1f;
+
+        var levels = Ui("Levels").AddComponent<LevelSelectorScript>();
+        levels.popupInstructionWindow = Popup("instruction");
+        levels.popupInstructionTitle = Label("title", "", levels.popupInstructionWindow.transform).gameObject;
+        levels.popupInstructionText = Label("text", "", levels.popupInstructionWindow.transform).gameObject;
+        levels.popupInstructionImage = Ui("image", levels.popupInstructionWindow.transform);
+        levels.popupInstructionImage.AddComponent<RawImage>();
+        Button("close-instruction", _ => levels.hidePopupInstructionWindow(), levels.popupInstructionWindow.transform);
+        levels.victoirePopupWindow = Popup("victory");
+        levels.victoirePopupWindowText = Label("victory-text", "", levels.victoirePopupWindow.transform).gameObject;
+        Button("close-victory", _ => levels.hidePopupVictoire(), levels.victoirePopupWindow.transform);
+        levels.levelBtns = new GameObject[20];
+        for (var i = 0; i < levels.levelBtns.Length; i++)
+        {
+            var level = i;
+            var button = Button("level" + i, _ => levels.OnClick(level), levels.transform);
+            button.interactable = false;
+            levels.levelBtns[i] = button.gameObject;
+        }
+
+        var settings = Ui("Settings").AddComponent<SettingsButtonScript>();
+        settings.settingsCodePopupWindow = Popup("passcode");
+        settings.settingsCodeStarText = Label("stars", "", settings.settingsCodePopupWindow.transform).gameObject;
+        Button("settings", _ => settings.OnSettingsButtonClick());
+        Button("digit", settings.OnCodeNumberClick, settings.settingsCodePopupWindow.transform);
+        Button("cancel", _ => settings.closeSettingsCodePopupWindow(), settings.settingsCodePopupWindow.transform);
+
+        var interpreter = new GameObject("Interpret") { tag = "Interpret" }.AddComponent<InterpreterScript>();
+        interpreter.GridScript = grid;
+        interpreter.SquareDetector = detector;
+        interpreter.levelSelectorScript = levels;
+        interpreter.DefaultLineColor = Default;
+        interpreter.CurrentLineColor = Current;
+        interpreter.FailedLineColor = Failed;
+        interpreter.SucceedLineColor = Succeeded;
+        interpreter.NBNIVEAUX = 20;
+        interpreter.nbErreurNiveauCourantText = Label("errors");
+        interpreter.nbErreurParNiveauText = Label("best");
+        interpreter.nbErreurTotalText = Label("total");
+        grid.Interpreter = interpreter;
+        levels.interpreterScript = interpreter;
+    }
+}

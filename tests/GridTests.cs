@@ -1,0 +1,99 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class GridTests
+{
+    [Fact]
+    public void CorrectionPlaysTheScriptThenLoadsTheNextLevel()
+    {
+        Play.Start("grid", "Correction");
+
+        var screen = Play.Do("wait 2.4");
+        Assert.Contains("  3 succeeded déplacer objet numéro 1 de 3 cases vers l'avant", screen);
+
+        screen = Play.Do("wait 5");
+        Assert.Contains("  1 succeeded déplacer objet numéro 1 de 3 cases vers l'avant", screen);
+        Assert.Contains("level0[won]", screen);
+        Assert.Equal(1, PlayerPrefs.GetInt("niveauCourant"));
+    }
+
+    [Fact]
+    public void StepByStepFollowsTheKeysAndAWrongMoveRewindsTheLevel()
+    {
+        Play.Start("grid");
+        Play.Do("press close-instruction", Play.Click(1), "key up");
+        Assert.Contains("  1 default   déplacer", Play.Do());
+
+        var screen = Play.Do("key up", "key left", "key left", "key up", "key right");
+        Assert.Contains("  2 succeeded tourner", screen);
+        Assert.Contains("  3 failed    déplacer", screen);
+        Assert.Contains("[errors] 1 \n    erreur", screen);
+
+        screen = Play.Do("wait 3");
+        Assert.Contains("piece 1 at cell (0.0, 0.0) heading 0", screen);
+        Play.Do(Play.Click(1), "key up", "key up", "key left", "key left", "key up", "key up", "key up");
+        Assert.Contains("  3 succeeded déplacer", Play.Do("frames 2"));
+    }
+
+    [Fact]
+    public void PermissiveUndoesOnlyTheUnmatchedMovesAndGoesOn()
+    {
+        Play.Start("grid", "Erreurs permises");
+        Play.Do("press close-instruction", Play.Click(1), "key up", "key up", "key left", "key up", "wait 3");
+        Assert.Contains("piece 1 at cell (2.0, 0.0) heading 0", Play.Do());
+
+        var screen = Play.Do(Play.Click(1), "key left", "key left", "key up", "key up", "key up", "wait 4.5");
+        Assert.Contains("[total] Cumul d'erreurs : 1", screen);
+        Assert.Contains("level0[won with errors]", screen);
+    }
+
+    [Fact]
+    public void FreeModeMovesThePiecesAndDrawsTheirPathWithoutChecking()
+    {
+        Play.Start("grid", "Libre");
+
+        var screen = Play.Do(Play.Click(1), "key up", "key left", "key up", "key down", "key down");
+
+        Assert.Contains("piece 1 at cell (1.0, 0.0) heading 45", screen);
+        Assert.Contains("path: 2 segments drawn", screen);
+        Assert.DoesNotContain("errors", screen);
+    }
+
+    [Fact]
+    public void TheTraceRecordsTheSessionTheLevelsInstructionsAndErrors()
+    {
+        Play.Start("grid");
+        Play.Do(Play.Click(1), "key left", "frames 2");
+
+        var trace = File.ReadAllText(Path.Combine(Play.Folder, "trace.xml"));
+        Assert.Contains("<type>Debut Session", trace);
+        Assert.Contains("<type>Debut niveau 0</type>", trace);
+        Assert.Contains("<type>Erreur</type>", trace);
+    }
+
+    [Fact]
+    public void APartlyMatchedMoveWaitsAndExtraMovesCarryOver()
+    {
+        Play.Start("grid", "Correction");
+        GameModeManager.CurrentGameModeValue = "Pas à pas";
+        PlayerPrefs.SetInt("niveauCourant", 18);
+        Program.Start("grid");
+
+        var screen = Play.Do(Play.Click(1), "key up", "key up", "key up", "frames 4");
+
+        Assert.Contains("  2 succeeded     déplacer", screen);
+        Assert.Contains("[errors] 0", screen);
+    }
+
+    [Fact]
+    public void ARestartResumesOnTheSavedLevel()
+    {
+        Play.Start("grid", "Correction");
+        Play.Do("wait 7");
+
+        Program.Start("grid");
+
+        Assert.Contains("  5 default   déplacer objet numéro 1 de 1 cases vers l'arrière", Play.Do());
+    }
+}
