@@ -14,6 +14,8 @@ public static class View
         {
             var text = go.GetComponent<Text>();
             if (text != null && text.text != "") lines.Add("[" + go.name + "] " + text.text.Replace("\n", "\n    "));
+            var image = go.GetComponent<RawImage>();
+            if (image != null && image.texture != null) lines.Add("[" + go.name + "] " + image.texture.name);
             var field = go.GetComponent<InputField>();
             if (field != null) lines.Add("[" + go.name + "] " + field.text);
             var dropdown = go.GetComponent<Dropdown>();

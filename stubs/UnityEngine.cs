@@ -690,6 +690,16 @@ namespace UnityEngine
 
         static readonly HashSet<int> Seen = new HashSet<int>();
 
+        /// <summary>Start runs before a behaviour's first Update (for a new scene, before it is shown).</summary>
+        static void StartPass()
+        {
+            foreach (var b in Live().SelectMany(g => g._components).OfType<MonoBehaviour>().Where(b => !b._started && b.enabled).ToList())
+            {
+                b._started = true;
+                Call(b, "Start");
+            }
+        }
+
         /// <summary>One frame: input, Start, Update, coroutines, destruction, scene change; then time steps on.</summary>
         public static void Frame()
         {
@@ -702,12 +712,8 @@ namespace UnityEngine
             if (Input._touches.Length == 1 && Input._touches[0].phase == TouchPhase.Began) Click(Input._touches[0].position.x, Input._touches[0].position.y);
             else if (Input._touches.Length == 1) Input.mousePosition = Input._touches[0].position;
 
+            StartPass();
             var behaviours = Live().SelectMany(g => g._components).OfType<MonoBehaviour>().ToList();
-            foreach (var b in behaviours.Where(b => !b._started && b.enabled))
-            {
-                b._started = true;
-                Call(b, "Start");
-            }
             foreach (var b in behaviours.Where(b => b._started && b.enabled && !b._destroyed && b._go.activeInHierarchy))
                 Call(b, "Update");
             foreach (var c in Routines.ToList())
@@ -725,6 +731,7 @@ namespace UnityEngine
                 var s = _pendingScene;
                 _pendingScene = null;
                 LoadSceneNow(s);
+                StartPass();
             }
 
             foreach (var t in Input._touches) Seen.Add(t.fingerId);

@@ -111,6 +111,7 @@ public class EventManagerScript : MonoBehaviour
 
     public void OnDeleteCurrentCalibrationButton()
     {
+        CalibrationManager.DeleteCurrentConfiguration();
         UpdateButtonStates();
     }
 
