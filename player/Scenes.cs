@@ -63,6 +63,7 @@ public static class Scenes
 
         Engine.RegisterScene("menu", () => Build(Menu));
         Engine.RegisterScene("grid", () => Build(Grid));
+        Engine.RegisterScene("calibration", () => Build(Calibration));
     }
 
     static void Build(Action scene)
@@ -142,6 +143,20 @@ public static class Scenes
         menu.DeleteAllCalibrationsButton = Button("delete-calibrations", _ => menu.OnDeleteAllCalibrationsButton());
         Button("clear-scores", _ => menu.effacerScoresButtonClick());
         Button("quit", _ => menu.OnQuit());
+    }
+
+    static void Calibration()
+    {
+        Camera();
+        var calibration = new GameObject("Calibration").AddComponent<CalibrationScript>();
+        calibration.CenterImage = Ui("center").AddComponent<Image>();
+        calibration.CenterImage.transform.position = new Vector3(960, 540);
+        calibration.CalibrationSpinnerColor = new Color(1f, 0.6f, 0f);
+        calibration.ContinueSpinnerColor = new Color(0.2f, 0.4f, 1f);
+        calibration.TickColor = Succeeded;
+        calibration.IndicationText = Label("indication", "Posez quatre doigts en carré dans la zone, puis gardez-les immobiles");
+        calibration.ScanCorner = new GameObject("ScanCorner");
+        calibration.ScanCorner.AddComponent<BoxCollider2D>();
     }
 
     static void Grid()

@@ -36,7 +36,7 @@ public static class View
                 .ToDictionary(p => grid.getPosition(p.OccupiedCell));
             for (var y = grid.Lines - 1; y >= 0; y--)
                 lines.Add(string.Join(" ", Enumerable.Range(0, grid.Columns).Select(x =>
-                    pieces.TryGetValue(new Vector2(x, y), out var p) ? p.TangibleObjectNumber + Heading(p._objectRotation) : " .")));
+                    pieces.TryGetValue(new Vector2(x, y), out var p) ? p.TangibleObjectNumber + Heading(45 * Mathf.RoundToInt(p._objectRotation / 45f)) : " .")));
             foreach (var p in pieces.Values.OrderBy(p => p.TangibleObjectNumber))
             {
                 var screen = Camera.main.WorldToScreenPoint(p.transform.position);
@@ -44,6 +44,18 @@ public static class View
                           + " screen " + Mathf.RoundToInt(screen.x) + " " + Mathf.RoundToInt(screen.y));
             }
         }
+        var center = Object.FindObjectsOfType<CalibrationScript>().Select(c => c.CenterImage).FirstOrDefault();
+        if (center != null)
+            lines.Add("[center] " + center.sprite.name + " filled " + Mathf.RoundToInt(center.fillAmount * 100) + "%");
+        var scan = GameObject.Find("ScanCorner");
+        if (scan != null)
+        {
+            var box = scan.GetComponent<BoxCollider2D>().bounds;
+            Vector3 min = Camera.main.WorldToScreenPoint(box.min), max = Camera.main.WorldToScreenPoint(box.max);
+            lines.Add("scan area: screen x " + Mathf.RoundToInt(min.x) + "-" + Mathf.RoundToInt(max.x) + ", y " + Mathf.RoundToInt(min.y) + "-" + Mathf.RoundToInt(max.y));
+        }
+        foreach (var mark in Object.FindObjectsOfType<LineRenderer>().Where(l => l.tag != "LineContainer").Select(l => Camera.main.WorldToScreenPoint(l.GetPosition(0))).Distinct())
+            lines.Add("mark at screen " + Mathf.RoundToInt(mark.x) + " " + Mathf.RoundToInt(mark.y));
         var path = GameObject.FindGameObjectsWithTag("LineContainer").Length;
         if (path > 0) lines.Add("path: " + path + " segments drawn");
         return string.Join("\n", lines);

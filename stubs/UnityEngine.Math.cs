@@ -243,7 +243,7 @@ namespace UnityEngine
 
     public struct LayerMask
     {
-        private static readonly List<string> Layers = new List<string> { "Default" };
+        private static readonly List<string> Layers = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
         public int value;
         public static implicit operator int(LayerMask mask) { return mask.value; }
         public static implicit operator LayerMask(int v) { return new LayerMask { value = v }; }
