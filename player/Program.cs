@@ -46,7 +46,7 @@ public static class Program
                 case "type":
                     var target = GameObject.Find(words[1]);
                     var button = target == null ? null : target.GetComponent<Selectable>();
-                    if (button == null || !button.interactable || !Scenes.Handlers.ContainsKey(words[1])) return words[1] + " cannot be used now";
+                    if (button == null || !button.interactable || !button.enabled || !Scenes.Handlers.ContainsKey(words[1])) return words[1] + " cannot be used now";
                     Scenes.Handlers[words[1]](string.Join(" ", words.Skip(2)));
                     return Frames(1);
                 case "key":

@@ -64,6 +64,9 @@ public static class Scenes
         Engine.RegisterScene("menu", () => Build(Menu));
         Engine.RegisterScene("grid", () => Build(Grid));
         Engine.RegisterScene("calibration", () => Build(Calibration));
+        Engine.RegisterScene("capture", () => Build(Capture));
+        Engine.RegisterScene("detection", () => Build(Detection));
+        Engine.RegisterScene("test", () => Build(TestScene));
     }
 
     static void Build(Action scene)
@@ -157,6 +160,48 @@ public static class Scenes
         calibration.IndicationText = Label("indication", "Posez quatre doigts en carré dans la zone, puis gardez-les immobiles");
         calibration.ScanCorner = new GameObject("ScanCorner");
         calibration.ScanCorner.AddComponent<BoxCollider2D>();
+    }
+
+    static void Capture()
+    {
+        Camera();
+        var capture = Ui("Capture").AddComponent<DectectionTouch>();
+        capture.choixObjet = Dropdown("ChoixObjet", capture.OnValueChange);
+        for (var n = 1; n <= 9; n++) capture.choixObjet.options.Add(new Dropdown.OptionData("Objet " + n));
+        capture.image = Ui("image").AddComponent<RawImage>();
+        capture.informations = Label("informations");
+        capture.centre = Label("centre");
+        capture.centreDroit = Label("centreDroit");
+        capture.centreGauche = Label("centreGauche");
+        capture.hautDroit = Label("hautDroit");
+        capture.hautGauche = Label("hautGauche");
+        capture.basDroit = Label("basDroit");
+        capture.basGauche = Label("basGauche");
+        Button("Enregistrer", _ => capture.ecrire());
+        Button("Recommencer", _ => capture.restart());
+        Button("Ajuster", _ => capture.augmenterReconnaissance());
+        Button("Quit", _ => capture.OnClick());
+    }
+
+    static void Detection()
+    {
+        Camera();
+        var detection = Ui("Detection").AddComponent<DetectionTracking>();
+        var labels = new Text[10];
+        for (var i = 0; i < labels.Length; i++) labels[i] = Label("label" + (i + 1));
+        detection.label1 = labels[0]; detection.label2 = labels[1]; detection.label3 = labels[2]; detection.label4 = labels[3];
+        detection.label5 = labels[4]; detection.label6 = labels[5]; detection.label7 = labels[6]; detection.label8 = labels[7];
+        detection.label9 = labels[8]; detection.label10 = labels[9];
+        detection.quit = Button("quit", _ => detection.OnQuit());
+    }
+
+    static void TestScene()
+    {
+        Camera();
+        var test = Ui("Test").AddComponent<Test>();
+        Button("lancer", _ => test.LancerTest());
+        Button("repetition", _ => test.TestRepetition());
+        Button("quit", _ => test.OnQuit());
     }
 
     static void Grid()

@@ -10,12 +10,14 @@ public static class View
     {
         var lines = new List<string> { "scene " + Engine.SceneName };
         var live = Object.FindObjectsOfType<Transform>().Select(t => t.gameObject).ToList();
+        var tracking = Object.FindObjectsOfType<DetectionTracking>().Length > 0;
         foreach (var go in live)
         {
             var text = go.GetComponent<Text>();
-            if (text != null && text.text != "") lines.Add("[" + go.name + "] " + text.text.Replace("\n", "\n    "));
+            if (text != null && text.text != "")
+                lines.Add("[" + go.name + "] " + text.text.Replace("\n", "\n    ") + (tracking ? " at " + Mathf.RoundToInt(go.transform.position.x) + " " + Mathf.RoundToInt(go.transform.position.y) : ""));
             var image = go.GetComponent<RawImage>();
-            if (image != null && image.texture != null) lines.Add("[" + go.name + "] " + image.texture.name);
+            if (image != null && image.texture != null) lines.Add("[" + go.name + "] " + (image.texture.name ?? Drawing(image.texture as Texture2D)));
             var field = go.GetComponent<InputField>();
             if (field != null) lines.Add("[" + go.name + "] " + field.text);
             var dropdown = go.GetComponent<Dropdown>();
@@ -61,6 +63,15 @@ public static class View
         return string.Join("\n", lines);
     }
 
+    static string Drawing(Texture2D texture)
+    {
+        var points = 0;
+        for (var y = 0; y < texture.height; y++)
+            for (var x = 0; x < texture.width; x++)
+                if (texture.GetPixel(x, y) != Color.white) points++;
+        return points == 0 ? "blank" : "drawing of " + points + " pixels";
+    }
+
     static string ButtonLabel(GameObject go)
     {
         var label = go.name;
@@ -68,7 +79,7 @@ public static class View
         if (go.name.StartsWith("level") && size.x > 30) label += "[current]";
         var color = go.GetComponent<Image>().color;
         if (color != Color.white) label += color == Scenes.Succeeded ? "[won]" : "[won with errors]";
-        if (!go.GetComponent<Button>().interactable) label += "(locked)";
+        if (!go.GetComponent<Button>().interactable || !go.GetComponent<Button>().enabled) label += "(locked)";
         return label;
     }
 

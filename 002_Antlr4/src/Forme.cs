@@ -255,7 +255,7 @@ public class Forme : IComparable {
 			                - Math.Atan2(v1.getY(), v1.getX());
 			angle2 = (MathUtil.RadianToDegree(angle2) + 360) % 360;
 			double diff = angle - angle2;
-			if (diff > 15) {
+			if (Math.Abs((diff + 540) % 360 - 180) > 15) {
 				continuer = false;
 			}
 		}
