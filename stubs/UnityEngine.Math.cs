@@ -110,7 +110,6 @@ namespace UnityEngine
                 }
                 return new Vector3(Deg(ex), Deg(ey), Deg(ez));
             }
-            set { this = Euler(value); }
         }
 
         static float Deg(double r)
@@ -209,9 +208,8 @@ namespace UnityEngine
         public Bounds(Vector3 center, Vector3 size) { _center = center; _extents = size * 0.5f; }
         public Vector3 center { get { return _center; } set { _center = value; } }
         public Vector3 size { get { return _extents * 2; } set { _extents = value * 0.5f; } }
-        public Vector3 extents { get { return _extents; } set { _extents = value; } }
-        public Vector3 min { get { return _center - _extents; } set { SetMinMax(value, max); } }
-        public Vector3 max { get { return _center + _extents; } set { SetMinMax(min, value); } }
+        public Vector3 min { get { return _center - _extents; } }
+        public Vector3 max { get { return _center + _extents; } }
         public void SetMinMax(Vector3 mn, Vector3 mx) { _extents = (mx - mn) * 0.5f; _center = mn + _extents; }
         public void Encapsulate(Vector3 p)
         {
@@ -228,10 +226,9 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public float x, y;
         public float width { get; set; }
         public float height { get; set; }
-        public Rect(float x, float y, float width, float height) : this() { this.x = x; this.y = y; this.width = width; this.height = height; }
+        public Rect(float width, float height) : this() { this.width = width; this.height = height; }
     }
 
     public struct Ray

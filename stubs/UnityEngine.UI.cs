@@ -55,7 +55,7 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 30);
-        public Rect rect { get { return new Rect(-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y); } }
+        public Rect rect { get { return new Rect(sizeDelta.x, sizeDelta.y); } }
     }
 }
 

@@ -9,8 +9,10 @@ public class GridTests
     {
         Play.Start("grid", "Correction");
 
-        var screen = Play.Do("wait 2.4");
-        Assert.Contains("  3 succeeded déplacer objet numéro 1 de 3 cases vers l'avant", screen);
+        var screen = Play.Do("wait 2.1");
+        Assert.Contains("  2 succeeded tourner", screen);
+        Assert.Contains("piece 1 at cell (2.0, 3.0) heading 90", screen);
+        Assert.Contains("  3 succeeded déplacer objet numéro 1 de 3 cases vers l'avant", Play.Do("wait 0.3"));
 
         screen = Play.Do("wait 5");
         Assert.Contains("  1 succeeded déplacer objet numéro 1 de 3 cases vers l'avant", screen);
