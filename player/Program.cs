@@ -26,7 +26,7 @@ public static class Program
 
     public static void Start(string scene)
     {
-        Scenes.Register();
+        if (Resources.Load("Prefabs/Cell") == null) Scenes.Register();
         Engine.LoadSceneNow(scene);
         Engine.Frame();
     }

@@ -693,7 +693,7 @@ namespace UnityEngine
         /// <summary>Start runs before a behaviour's first Update (for a new scene, before it is shown).</summary>
         static void StartPass()
         {
-            foreach (var b in Live().SelectMany(g => g._components).OfType<MonoBehaviour>().Where(b => !b._started && b.enabled).ToList())
+            foreach (var b in Object.FindObjectsOfType<MonoBehaviour>().Where(b => !b._started && b.enabled))
             {
                 b._started = true;
                 Call(b, "Start");
@@ -713,8 +713,7 @@ namespace UnityEngine
             else if (Input._touches.Length == 1) Input.mousePosition = Input._touches[0].position;
 
             StartPass();
-            var behaviours = Live().SelectMany(g => g._components).OfType<MonoBehaviour>().ToList();
-            foreach (var b in behaviours.Where(b => b._started && b.enabled && !b._destroyed && b._go.activeInHierarchy))
+            foreach (var b in Object.FindObjectsOfType<MonoBehaviour>().Where(b => b._started && b.enabled && !b._destroyed && b._go.activeInHierarchy))
                 Call(b, "Update");
             foreach (var c in Routines.ToList())
             {
