@@ -125,5 +125,11 @@ public class ShapeTests
         Assert.NotEqual(0, model.CompareTo(new Forme(new List<Sommet> { new Sommet(0, 0), new Sommet(70, 0), new Sommet(0, 80) })));
         turned.calculMoyenneRotation(model);
         Assert.Equal(90, turned.rotation, 3);
+
+        // a model read from its file (feet as floats, not whole numbers) found unturned: the side angles differ by noise around 0/360
+        var centred = new Forme(new List<Sommet> { new Sommet(-70 / 3f, -50 / 3f), new Sommet(140 / 3f, -50 / 3f), new Sommet(-70 / 3f, 100 / 3f) }) { precision = 2 };
+        var unturned = new Forme(new List<Sommet> { new Sommet(500, 500), new Sommet(570, 500), new Sommet(500, 550) });
+        unturned.calculMoyenneRotation(centred);
+        Assert.Equal(0, (unturned.rotation + 180) % 360 - 180, 3);
     }
 }

@@ -223,7 +223,7 @@ public class Forme : IComparable {
 			double angle1b = Math.Atan2(vect1.getY(), vect1.getX())
 			                 - Math.Atan2(v1.getY(), v1.getX());
 			double angle1bis = (MathUtil.RadianToDegree(angle1b) + 360) % 360;
-			double angle1ter = (Math.Abs(angle1 - angle1bis) + 360) % 360;
+			double angle1ter = Math.Abs((angle1 - angle1bis + 540) % 360 - 180);
 			if (angle1ter > 45) {
 				vraiment = false;
 			}
