@@ -1,4 +1,8 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using TangibleScript.Instructions;
 using UnityEngine;
 using Xunit;
 
@@ -60,6 +64,34 @@ public class GridTests
         Assert.Contains("piece 1 at cell (1.0, 0.0) heading 45", screen);
         Assert.Contains("path: 2 segments drawn", screen);
         Assert.DoesNotContain("errors", screen);
+
+        var piece = TangibleObjectScript.FindTangibleObject(1);
+        var cell = piece.OccupiedCell.GetComponent<SpriteRenderer>();
+        Assert.Equal(1f, cell.color.a);
+        Play.Do("wait 1.5");
+        Assert.Equal(0.5f, cell.color.a);
+
+        var path = piece.GetComponent<PathRendererScript>();
+        path.AddPoint(new Vector3(9, 9));
+        path.AddPoint(new Vector3(9, 9));
+        path.AddPoint(new Vector3(10, 9));
+        Assert.Contains(Object.FindObjectsOfType<LineContainerScript>(), line => line.Positions.Any(p => p.x == 10));
+    }
+
+    [Fact]
+    public void DevantNamesThePieceInFrontOnADiagonalAndOnTheFirstRowAndColumn()
+    {
+        Play.Start("grid", "Correction");
+        File.WriteAllText(Path.Combine(Play.Folder, "niveau01.tsc"), "tant que devant objet numéro 1 == 2:\n    tourner objet numéro 1 vers la droite\n");
+        File.WriteAllText(Path.Combine(Play.Folder, "niveau01.config.json"), Scripts.Grid(3, 3, Scripts.Piece(1, 225, 1, 1), Scripts.Piece(2, 0, 0, 0)));
+        Program.Start("grid");
+        Assert.Null(TangibleObjectScript.FindTangibleObject(3));
+
+        Play.Do("wait 2");
+
+        var done = (IEnumerable<Instruction>)typeof(InterpreterScript).GetField("_correctInstructions", BindingFlags.NonPublic | BindingFlags.Instance)
+            .GetValue(Object.FindObjectsOfType<InterpreterScript>().Single());
+        Assert.Equal(new[] { 2, 0 }, done.OfType<DevantInstruction>().Select(d => d.resultat));
     }
 
     [Fact]

@@ -25,8 +25,9 @@ public class InputTests
     {
         Play.Start("grid", "Pas à pas", "Uniquement souris (rotation avec molette)");
 
-        var screen = LevelZeroWon("click 904 88", "click 1055 88", "click 1246 88", "scroll +1", "scroll +1",
-            "click 1286 239", "click 1286 430", "click 1286 621");
+        var screen = "";
+        Assert.DoesNotContain(ShapeTests.Logs(() => screen = LevelZeroWon("scroll +1", "click 904 88", "click 1055 88", "click 1246 88", "scroll +1", "scroll +1",
+            "click 1286 239", "click 1286 430", "click 1286 621")), line => line.Contains("Exception"));
 
         Assert.Contains("  3 succeeded déplacer", screen);
         Assert.Contains("[errors] 0", screen);
@@ -59,6 +60,9 @@ public class InputTests
         var screen = Play.Do(Square(700, 400));
         Assert.Contains("[indication] Calibration terminée", screen);
         Assert.Contains("mark at screen 700 400", screen);
+        var materials = UnityEngine.Object.FindObjectsOfType<LineRenderer>().Select(line => line.material).ToList();
+        Play.Do("frames 1");
+        Assert.All(materials, material => Assert.True(material == null));
 
         Play.Do("release", Square(960, 540), "wait 2.9");
         Assert.Contains("scene calibration", Play.Do());
@@ -103,6 +107,8 @@ public class InputTests
 
         Assert.Single(squares);
         Assert.Equal(new Vector2(500, 500), squares[0].Center);
+        Play.Do("release", "touch 1 576.6 500 2 500 564.3 3 423.4 500 4 500 435.7");
+        Assert.Empty(SquareProcessor.GetSquares(new CalibrationConfiguration(90, 110, 5)));
         Play.Do("release");
     }
 

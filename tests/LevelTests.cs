@@ -70,6 +70,28 @@ public class LevelTests
         Assert.Equal(0, PlayerPrefs.GetInt("nbErreurParNiveau19"));
     }
 
+    [Fact]
+    public void AReplayWithMoreErrorsKeepsTheBestCountAndAnnouncesNoImprovement()
+    {
+        Play.Start("menu");
+        Won(20, 0);
+
+        var screen = Play.Do("press play", "click 904 88", "key right", "wait 3", "click 904 88", "key up", "key up", "key left", "key left", "key up", "key up", "key up", "wait 4.5");
+
+        Assert.Contains("Tu as fais 0 erreurs en tout", screen);
+        Assert.Equal(0, PlayerPrefs.GetInt("nbErreurParNiveau0"));
+    }
+
+    [Fact]
+    public void WinningTheLastLevelWithEarlierLevelsLeftGoesOnToTheFirst()
+    {
+        Play.Start("menu", "Correction");
+        PlayerPrefs.SetInt("niveauCourant", 19);
+
+        Assert.Contains("level0[current]", Play.Do("press play", "wait 12"));
+        Assert.Equal(0, PlayerPrefs.GetInt("niveauCourant"));
+    }
+
     [Theory]
     [InlineData(0, "perfectionniste")]
     [InlineData(14, "digne des meilleurs")]

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Loader;
 using EnumTypes;
 using UnityEngine;
 using Xunit;
@@ -15,6 +16,9 @@ public class MenuTests
         Assert.Contains("[mode] 0 Erreurs permises | > 1 Pas à pas", screen);
 
         Play.Do("type session Lea", "select mode 2", "select navigation 1", "select aid 2", "select interaction 2");
+        var launch = new AssemblyLoadContext("a new launch").LoadFromAssemblyPath(typeof(GameModeManager).Assembly.Location);
+        launch.GetType("UnityEngine.Engine").GetProperty("PlayerPrefsPath").SetValue(null, Engine.PlayerPrefsPath);
+        Assert.Equal("Correction", launch.GetType("GameModeManager").GetProperty("CurrentGameModeValue").GetValue(null));
         Program.Start("menu");
         screen = Play.Do();
         Assert.Contains("[session] Lea", screen);

@@ -20,7 +20,7 @@ public class ShapeTests
         return Play.Do(Piece(Spots[spot].Item1, Spots[spot].Item2, stretch), "frames 501", "release", "frames 1");
     }
 
-    static List<string> Logs(Action action)
+    public static List<string> Logs(Action action)
     {
         var logs = new List<string>();
         var output = Engine.Output;

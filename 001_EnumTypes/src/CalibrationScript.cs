@@ -107,7 +107,9 @@ public class CalibrationScript : MonoBehaviour
         // The diagonal between opposite corners sizes the scan area to cover the middle half of
         // the screen.
         ScanCorner.transform.localScale = _cornerPositions[0] - _cornerPositions[2];
-        CurrentCorner = 0;
+        // A saved calibration has already centred the text in Awake; no corner is shown then.
+        if (!_calibrationSucceeded)
+            CurrentCorner = 0;
     }
     private void Update()
     {

@@ -29,26 +29,30 @@ public static class GameModeManager
         ModeNameDictionary["Pas à pas"] = GameMode.StepByStep;
         ModeNameDictionary["Correction"] = GameMode.Automatic;
         ModeNameDictionary["Libre"] = GameMode.Free;
-        // Writes the first entry to PlayerPrefs on every static initialization, which overwrites
-        // any previously saved choice each launch.
-        CurrentGameModeValue = ModeNameDictionary.First().Key;
+        // Writes the first entry to PlayerPrefs only when no choice was saved, so a saved choice
+        // survives a new launch.
+        if (!PlayerPrefs.HasKey(GameModeKey))
+            CurrentGameModeValue = ModeNameDictionary.First().Key;
 
         InteractionTypeNameDictionary = new Dictionary<string, InteractionType>();
         InteractionTypeNameDictionary["Objets tangibles (table) ou souris-clavier (ordi)"] = InteractionType.ObjetsTangiblesOuClavier;
         InteractionTypeNameDictionary["Uniquement tactile (rotation aux doigts)"] = InteractionType.UniquementTactile;
         InteractionTypeNameDictionary["Uniquement souris (rotation avec molette)"] = InteractionType.UniquementSouris;
-        CurrentInteractionTypeValue = InteractionTypeNameDictionary.First().Key;
+        if (!PlayerPrefs.HasKey(InteractionTypeKey))
+            CurrentInteractionTypeValue = InteractionTypeNameDictionary.First().Key;
 
         NavigationTypeNameDictionary = new Dictionary<string, NavigationType>();
         NavigationTypeNameDictionary["Progressif"] = NavigationType.Progressif;
         NavigationTypeNameDictionary["Libre"] = NavigationType.Libre;
-        CurrentNavigationTypeValue = NavigationTypeNameDictionary.First().Key;
+        if (!PlayerPrefs.HasKey(NavigationTypeKey))
+            CurrentNavigationTypeValue = NavigationTypeNameDictionary.First().Key;
 
         AideVisuelleCodeTypeNameDictionary = new Dictionary<string, AideVisuelCodeType>();
         AideVisuelleCodeTypeNameDictionary["Actions faites"]= AideVisuelCodeType.ActionsFaites;
         AideVisuelleCodeTypeNameDictionary["Actions faites et à faire"] = AideVisuelCodeType.ActionsFaitesEtAFaire;
         AideVisuelleCodeTypeNameDictionary["Aucune"] = AideVisuelCodeType.Aucune;
-        CurrentAideVisuellesCodeTypeValue = AideVisuelleCodeTypeNameDictionary.First().Key;
+        if (!PlayerPrefs.HasKey(AideVisuelleCodeTypeKey))
+            CurrentAideVisuellesCodeTypeValue = AideVisuelleCodeTypeNameDictionary.First().Key;
 
 
     }

@@ -204,9 +204,8 @@ public class GridScript : MonoBehaviour {
 
 	public GameObject getCellAt(Vector2 vect){
 	
-		// Index 0 on either axis is refused, so the first row and first column are never returned
-		// from here.
-		if (vect.x < 1 || vect.y < 1)
+		// A negative index on either axis is outside the grid.
+		if (vect.x < 0 || vect.y < 0)
 			return null;
 
 		int x = (int)vect.x;

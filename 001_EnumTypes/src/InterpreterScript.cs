@@ -97,7 +97,7 @@ public class InterpreterScript : MonoBehaviour
 
     /// <summary>
     /// When every level is won, the victory popup is shown and the same level is reloaded instead
-    /// of advancing.
+    /// of advancing. After the last level comes the first.
     /// </summary>
     public void niveauSuivant()
     {
@@ -110,7 +110,7 @@ public class InterpreterScript : MonoBehaviour
         }
         else
         {
-            niveauCourant++;
+            niveauCourant = (niveauCourant + 1) % NBNIVEAUX;
         }
         chargerNiveau(niveauCourant);
     }
@@ -705,11 +705,11 @@ public class InterpreterScript : MonoBehaviour
         // is 2.
         if (reussiteParNiveau.Sum() == NBNIVEAUX)
         {
-            int seuilAtteint = 4;
+            int seuilAtteint = 0;
             int total = 0;
             int indice = 0;
             // The band before this replay is computed only when the replay beat the stored count
-            // for this level. Otherwise seuilAtteint stays at 4.
+            // for this level. Otherwise seuilAtteint stays at 0 and no improvement is announced.
             if (nbErreurNiveauCourant < nbErreurParNiveau[niveauCourant])
             {
                 for (int n = 0; n < NBNIVEAUX; n++)
@@ -731,7 +731,7 @@ public class InterpreterScript : MonoBehaviour
             {
                 indice++;
             }
-            nbErreurParNiveau[niveauCourant] = nbErreurNiveauCourant;
+            nbErreurParNiveau[niveauCourant] = Math.Min(nbErreurParNiveau[niveauCourant], nbErreurNiveauCourant);
             PlayerPrefs.SetInt("nbErreurParNiveau" + niveauCourant, nbErreurParNiveau[niveauCourant]);
             // Fires only when the replay moved the total into a lower band.
             if (seuilAtteint > indice)

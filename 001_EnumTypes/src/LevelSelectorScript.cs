@@ -141,8 +141,7 @@ public class LevelSelectorScript : MonoBehaviour
 				// Every button is reset to 30x30 first, so only one button at a time is 40x40.
 				levelBtns[i].GetComponent<RectTransform>().sizeDelta = new Vector2(30, 30);
 			}
-		// A number at or past NBNIVEAUX, such as the one after the last level, leaves every button
-		// at normal size.
+		// A number at or past NBNIVEAUX leaves every button at normal size.
 		if(levelNumber < interpreterScript.NBNIVEAUX)
 		{
 			levelBtns[levelNumber].GetComponent<RectTransform>().sizeDelta = new Vector2(40, 40);//agrandi le level bouton courant

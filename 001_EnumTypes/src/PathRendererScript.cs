@@ -48,8 +48,9 @@ public class PathRendererScript : MonoBehaviour
         connectorForCurrentPosition.GetComponent<SpriteRenderer>().color = LineColor;
         connectorForCurrentPosition.transform.localScale = connectorScale;
 
-		// The first point only gets a connector; a segment starts from the second call.
-		if (_wasPreviousPositionChanged)
+		// The first point only gets a connector; a segment starts from the second call, and only
+		// toward another position, so no segment has both ends at one point.
+		if (_wasPreviousPositionChanged && !MathUtil.Approximately(_previousPosition, position))
 		{
 		    var lineRenderer = CreateOrGetLineRenderer(_previousPosition, position);
 		    lineRenderer.SetColors(LineColor, LineColor);

@@ -672,13 +672,11 @@ public static class SquareProcessor
                 commonEdges.Add(touches.Value);
             }
 
-            // With exactly four distinct points the group is taken as a square with no more
-            // checks; with more, every set of four is tested.
+            // Every set of four is tested, even the only one of exactly four points.
             var potentialVerticesList = commonEdges.ToArray().Choose(4);
             foreach (var potentialVertices in potentialVerticesList)
             {
                 bool isSquare = true;
-                if (commonEdges.Count != 4)
                 {
                     var sortedIndexes = new List<int>();
                     for (int i = 1; i < 4; ++i)
@@ -696,8 +694,8 @@ public static class SquareProcessor
                         }
                     }
                     broadSortedIndexes.Sort((u, v) => Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[u]).CompareTo(Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[v])));
-                    // Compares two side lengths from point 0, then two more side pairs, each
-                    // within precision; the diagonal lengths are never checked.
+                    // Compares two side lengths from point 0, then the two diagonals, then two
+                    // more sides, each within precision.
                     isSquare = Mathf.Abs(Vector2.Distance(potentialVertices[0], potentialVertices[diagonalSortedIndex]) - Vector2.Distance(potentialVertices[0], potentialVertices[sortedIndexes[1]])) <= precision
                     && Mathf.Abs(Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[sortedIndexes[1]]) - Vector2.Distance(potentialVertices[0], potentialVertices[sortedIndexes[2]])) <= precision
                     && Mathf.Abs(Vector2.Distance(potentialVertices[0], potentialVertices[diagonalSortedIndex]) - Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[broadSortedIndexes[1]])) <= precision;

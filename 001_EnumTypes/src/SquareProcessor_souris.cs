@@ -341,9 +341,8 @@ public static class SquareProcessor_souris{
 			ls.Add(new Square(verticies));
 		}
 		else {
-			// This assumes an object has already been selected. oldObj is dereferenced without a
-			// check.
-			float val = Input.GetAxis ("Mouse ScrollWheel");
+			// The wheel turns the selected object only; with none selected it is ignored.
+			float val = oldObj == null ? 0f : Input.GetAxis ("Mouse ScrollWheel");
 			if (val > 0f) {
 				oldObj._objectRotation = (oldObj._objectRotation + 45) % 360;
 				oldObj.simul = true;
@@ -464,7 +463,7 @@ public static class SquareProcessor_souris{
             foreach (var potentialVertices in Combinations.Choose(vertices.ToArray(), 4)) {
                 var isRightAngled = true;
                 // Determine if potential vertices build a right angled shape
-                if (vertices.Count != 4) {
+                {
                     List<int> lowestVerticeDistances = new List<int>();
                     for (var index = 1; index < 4; index++) {
                         lowestVerticeDistances.Add(index);

@@ -538,10 +538,9 @@ public static class SquareProcessor_tablette {
 			foreach (var potentialVertices in potentialSquares.ToArray().Choose(4)) {
 				var isASquare = true;
 
-				// With exactly 4 candidate points the only combination is accepted without
-				// distance checks. With more points each 4-subset must pass the side and diagonal
-				// test below.
-				if (potentialSquares.Count != 4) {
+				// Each 4-subset, even the only one of exactly 4 points, must pass the side and
+				// diagonal test below.
+				{
 				
 					// Sort other indices by distance to the first index.
 					var otherIndicesDistanceToFirstIndexOrdered = new List<int>();

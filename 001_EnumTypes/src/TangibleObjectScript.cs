@@ -128,10 +128,10 @@ public class TangibleObjectScript : MonoBehaviour
             var newColor = Color.Lerp(OccupiedCellColor, _occupiedCellTransparentColor,
                 Mathf.Clamp01(InteractionDelay - MaxInteractionDelay));
             colorToApply.color = newColor;
+            return;
         }
 
-        // Any faded colour is reset to the full colour within the same frame, so a fade only lasts
-        // until this check runs.
+        // Within the delay, for example right after a move, the full colour is put back.
         if (colorToApply.color == OccupiedCellColor)
         {
             return;
@@ -616,8 +616,8 @@ public class TangibleObjectScript : MonoBehaviour
             from tangibleObject in List()
                 select (tangibleObject.GetComponent<TangibleObjectScript>());
         if(tangibles.Count() > 0){
-            // First throws if no object has this number, even when the list is not empty.
-            return tangibles.First(tangibleObjectScript => tangibleObjectScript.TangibleObjectNumber == objectNumber);
+            // Null when no object has this number, as when there is no object at all.
+            return tangibles.FirstOrDefault(tangibleObjectScript => tangibleObjectScript.TangibleObjectNumber == objectNumber);
         }
         return null;
     }

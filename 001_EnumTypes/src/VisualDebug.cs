@@ -34,6 +34,7 @@ public class VisualDebug
         line.material = material;
 
         UnityEngine.Object.Destroy(lineGO, Time.fixedDeltaTime);
+        UnityEngine.Object.Destroy(material, Time.fixedDeltaTime);
     }
 
     public static void DrawPoint(Vector3 point)
