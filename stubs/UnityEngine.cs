@@ -549,6 +549,9 @@ namespace UnityEngine
         internal static readonly List<GameObject> Objects = new List<GameObject>();
         internal static readonly List<Coroutine> Routines = new List<Coroutine>();
         internal static readonly List<KeyValuePair<float, Object>> Later = new List<KeyValuePair<float, Object>>();
+        /// <summary>A wait or a delayed Destroy ends on the frame that reaches its time within this
+        /// margin, so the rounding of the summed frame times never adds a frame.</summary>
+        const float Slack = 0.001f;
         internal static readonly Dictionary<string, Object> Assets = new Dictionary<string, Object>();
         static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
         static readonly Dictionary<int, Vector2> Held = new Dictionary<int, Vector2>();
@@ -718,9 +721,9 @@ namespace UnityEngine
             foreach (var c in Routines.ToList())
             {
                 if (c._owner._destroyed || !c._owner._go.activeInHierarchy) Routines.Remove(c);
-                else if (c._frame < FrameCount && Time.time >= c._until && !c.Step()) Routines.Remove(c);
+                else if (c._frame < FrameCount && Time.time + Slack >= c._until && !c.Step()) Routines.Remove(c);
             }
-            foreach (var d in Later.Where(d => d.Key <= Time.time).ToList())
+            foreach (var d in Later.Where(d => d.Key <= Time.time + Slack).ToList())
             {
                 Later.Remove(d);
                 Kill(d.Value);
