@@ -87,6 +87,8 @@ public class LanguageTests
         simulator.SimulateTurn(1, Movement.TurnLeft, 45);
         simulator.Simulate(new TangibleInstruction(1, 1, 1, Movement.MoveForward));
         Assert.Equal(2, simulator.caseDevant(1));
+        simulator.Simulate(new TangibleInstruction(1, 1, 1, Movement.MoveForward));
+        Assert.Equal(new UnityEngine.Vector2(1, 1), simulator.getPosition(1));
         simulator.Simulate(new TangibleInstruction(2, 2, 1, Movement.MoveForward));
         Assert.Equal(new UnityEngine.Vector2(2, 2), simulator.getPosition(2));
     }

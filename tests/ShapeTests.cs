@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -42,24 +43,48 @@ public class ShapeTests
         Assert.Contains("[image] drawing of", screen);
         Assert.Contains("[informations] forme :7 prec (4.33)", Play.Do("press Ajuster"));
 
+        CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
         var logs = Logs(() => Play.Do("select ChoixObjet 3", "press Enregistrer"));
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Assert.Contains(logs, l => l.StartsWith("[Enregistrement terminé]"));
         var saved = new Tracking("1920x1080").formeModeles.Single(f => f.numeroObjet == 4);
         Assert.Equal(3, saved.getNombreSommet());
+        Assert.Equal(4.33, saved.precision, 3);
 
         Assert.Contains("[centre] ici", Play.Do("press Recommencer"));
         Assert.Contains("scene menu", Play.Do("press Quit"));
     }
 
     [Fact]
+    public void AdvancingAfterTheSeventhCaptureStartsAgainAtTheCentre()
+    {
+        Play.Start("capture");
+        for (var spot = 0; spot < 7; spot++) Capture(spot);
+
+        UnityEngine.Object.FindObjectsOfType<DectectionTouch>().Single().avancer();
+
+        Assert.Contains("[centre] ici", Play.Do("frames 1"));
+        Assert.Contains("[centreDroit] ici", Capture(0));
+    }
+
+    [Fact]
     public void ACaptureThatDriftsIsRefusedAndAskedAgain()
     {
         Play.Start("capture");
-        Capture(0);
         var commands = new List<string>();
-        for (var i = 0; i < 1010; i++) commands.Add(Piece(1440 + i / 2 % 2 * 40, 540 + i / 2 % 2 * 40));
+        for (var i = 0; i < 1010; i++) commands.Add(Piece(960 + i / 2 % 2 * 40, 540));
 
         var screen = Play.Do(commands.ToArray());
+
+        Assert.Contains("[informations] Dérive trop importante", screen);
+        Assert.Contains("[centre] ici", screen);
+
+        Play.Do("release", "frames 1");
+        Capture(0);
+        commands.Clear();
+        for (var i = 0; i < 1010; i++) commands.Add(Piece(1440 + i / 2 % 2 * 40, 540 + i / 2 % 2 * 40));
+
+        screen = Play.Do(commands.ToArray());
 
         Assert.Contains("[informations] Dérive trop importante", screen);
         Assert.Contains("[centreDroit] ici", screen);
@@ -113,6 +138,13 @@ public class ShapeTests
         Assert.Equal(cloud.Take(3).Select(s => (Math.Round(s.x), Math.Round(s.y))).OrderBy(p => p),
             found[0].lesSommets.Select(s => (Math.Round(s.x), Math.Round(s.y))).OrderBy(p => p));
         Assert.Throws<ArgumentException>(() => new Reconnaissance { modele = model, nuage = cloud.Take(2).ToList() }.detecter());
+
+        var vectors = new GereVecteur();
+        var corner = new Sommet(0, 0);
+        vectors.add(new Vecteur(corner, new Sommet(10, 0)));
+        vectors.add(new Vecteur(corner, new Sommet(0, 10)));
+        Assert.True(corner.fragment(vectors, new Forme(new List<Sommet> { new Sommet(0, 0), new Sommet(10, 0), new Sommet(10, 10), new Sommet(0, 10) })));
+        Assert.Equal(2, corner.getNombreVecteur(vectors));
     }
 
     [Fact]
@@ -125,6 +157,10 @@ public class ShapeTests
         Assert.NotEqual(0, model.CompareTo(new Forme(new List<Sommet> { new Sommet(0, 0), new Sommet(70, 0), new Sommet(0, 80) })));
         turned.calculMoyenneRotation(model);
         Assert.Equal(90, turned.rotation, 3);
+        var feet = Triangle(90, 50, 50);
+        var walkedTheOtherWay = new Forme(new List<Sommet> { feet[1], feet[0], feet[2] });
+        walkedTheOtherWay.calculMoyenneRotation(model);
+        Assert.Equal(90, walkedTheOtherWay.rotation, 3);
 
         // a model read from its file (feet as floats, not whole numbers) found unturned: the side angles differ by noise around 0/360
         var centred = new Forme(new List<Sommet> { new Sommet(-70 / 3f, -50 / 3f), new Sommet(140 / 3f, -50 / 3f), new Sommet(-70 / 3f, 100 / 3f) }) { precision = 2 };

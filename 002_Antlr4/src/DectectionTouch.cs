@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.IO;
+using System.Globalization;
 using UnityEngine.SceneManagement;
 using JSONObjectLibrary;
 
@@ -44,13 +45,13 @@ public class DectectionTouch : MonoBehaviour
          * Calcul du deplacement important.
          */
         public void comparer(Touch t) {
-            // Uses the smaller of the two axis offsets, not the distance: a jump of 10 px in x and
-            // 2 px in y counts as 2, so a slide along one axis alone scores zero.
+            // Uses the larger of the two axis offsets, not the distance: a jump of 10 px in x and
+            // 2 px in y counts as 10, so a slide along one axis counts in full.
             float dX, dY, dMax;
             dX = Math.Abs(t.position.x - x);
             dY = Math.Abs(t.position.y - y);
             dMax = dY;
-            if( dMax > dX) {
+            if( dMax < dX) {
                 dMax = dX;
             }
             // delta keeps the largest single-frame offset seen; calculerPrecision reads only
@@ -275,7 +276,7 @@ public class DectectionTouch : MonoBehaviour
         // session; otherwise it skips to the next spot.
         if (numeroCapture == 7)
         {
-            initValeurs();
+            restart();
         }
         else
         {
@@ -286,6 +287,7 @@ public class DectectionTouch : MonoBehaviour
     /** Avant la capture d’une nouvelle forme à mesurer */
     private void initReleve()
     {
+        bool premierReleve = numeroCapture == -1;
         // -1 means no capture has run yet, so there is nothing to measure on the first call from
         // restart.
         if (numeroCapture != -1)
@@ -318,8 +320,9 @@ public class DectectionTouch : MonoBehaviour
         // and 450 relative to this start value.
         nbReleve = 500;
         // On the very first call there is no earlier capture, so the first target must be
-        // displayed here; later calls let capterForme advance.
-        if( numeroCapture == -1) {
+        // displayed here; later calls, a rejected centre capture among them, let capterForme
+        // advance.
+        if( premierReleve) {
             // Il faut passer à l’acquisition de la 2ème capture
             releveSuivant(true);
         }
@@ -629,6 +632,7 @@ public class DectectionTouch : MonoBehaviour
         }
         // Without Apply the SetPixel changes stay on the CPU copy and never appear on screen.
         dessin.Apply(true);
+        Destroy(image.texture);
         image.texture = dessin;
     }
 
@@ -857,16 +861,16 @@ public class DectectionTouch : MonoBehaviour
             // Ajouter la resolution
             json += "  \"resolution\":\"" + Screen.width + "x" + Screen.height + "\",\r\n";
             json += "  \"numero\":" + numeroObjet + ",\r\n";
-            json += "  \"precision\":" + forme.precision + ",\r\n";
+            json += "  \"precision\":" + forme.precision.ToString(CultureInfo.InvariantCulture) + ",\r\n";
             json += "  \"pied\":" + forme.lesSommets.Count + ",\r\n";
             json += "  \"sommets\": [\r\n    {\r\n";
             for (int i=0; i<forme.lesSommets.Count; i++)
             {
                 Sommet unPied = forme.lesSommets[i];
-                // Numbers use the current culture's ToString; under a comma-decimal locale the
-                // output would not parse as JSON numbers.
-                json += "      \"x\" :"+ unPied.x +",\r\n";
-                json += "      \"y\" :" + unPied.y + "\r\n    }";
+                // Numbers are written in the invariant culture, so a comma-decimal locale still
+                // writes JSON numbers.
+                json += "      \"x\" :"+ unPied.x.ToString(CultureInfo.InvariantCulture) +",\r\n";
+                json += "      \"y\" :" + unPied.y.ToString(CultureInfo.InvariantCulture) + "\r\n    }";
                 if (i + 1 < forme.lesSommets.Count)
                 {
                     json += ",\r\n    {\r\n";
@@ -925,10 +929,10 @@ public class DectectionTouch : MonoBehaviour
 
     public void testLecture()
     {
-        // Reads from the StreamingAssets root, not the forme folder ecrire writes to.
+        // Reads from the forme folder ecrire writes to.
         int numeroObjet = 1;
         // Simple accès en lecture
-        string path = Path.Combine(Application.streamingAssetsPath, "forme_" + numeroObjet + ".json");
+        string path = Path.Combine(Application.streamingAssetsPath + "/forme", "forme_" + numeroObjet + ".json");
         JSONObject b = new JSONObject(File.ReadAllText(path));
         
         string resolution = b.GetField("resolution").str;

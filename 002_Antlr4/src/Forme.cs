@@ -171,9 +171,11 @@ public class Forme : IComparable {
 				rotation = (MathUtil.RadianToDegree(angle) + 360) % 360;
 				//on repositionne la forme
 				repositionner();
-				// After repositionner the vectors are rebuilt, so the longest side must be fetched
-				// again at the same index.
-				vect = lesVecteurs[indice];
+				// After repositionner the vectors run the other way, so the longest side, vector
+				// indice before, is now vector (n - 2 - indice) mod n; it is compared with the
+				// reference side of the same length.
+				vect = lesVecteurs[(2 * lesVecteurs.Count - 2 - indice) % lesVecteurs.Count];
+				vectRef = referentiel.lesVecteurs.Find(u => Math.Abs(u.taille - vect.taille) <= referentiel.precision);
 			}
 
 			double angle2 = Math.Atan2(vect.getY(), vect.getX())

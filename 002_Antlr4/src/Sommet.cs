@@ -92,14 +92,14 @@ public class Sommet {
 				if (j == i) continue;
 				Vecteur tmp2 = vecteurs[j];
 				if (modele.consecutif(tmp.taille, tmp2.taille)) {
-					resultat.Add(tmp);
-					resultat.Add(tmp2);
+					if (!resultat.Contains(tmp)) resultat.Add(tmp);
+					if (!resultat.Contains(tmp2)) resultat.Add(tmp2);
 				}
 			}
 		}
 		if (resultat.Count == 0)
 			return false;
-		// Removing before adding leaves exactly the kept vectors for this vertex.
+		// Removing before adding leaves exactly the kept vectors for this vertex, each once.
 		gv.supprimer(vecteurs);
 		gv.addAll(resultat);
 		return true;

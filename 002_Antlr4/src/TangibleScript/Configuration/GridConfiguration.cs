@@ -70,8 +70,8 @@ namespace TangibleScript.Configuration
                 // This random colour is kept when the object has no "Color" key. Its saturation is
                 // 0.4–0.6 and its value 0.7–0.9.
                 Color couleur = UnityEngine.Random.ColorHSV(0f, 1f, 0.4f, 0.6f, 0.7f, 0.9f);
-                if (objet.keys.Contains("Color"))
-                    ColorUtility.TryParseHtmlString(objet["Color"].str, out couleur);
+                if (objet.keys.Contains("Color") && !ColorUtility.TryParseHtmlString(objet["Color"].str, out couleur))
+                    throw new GridConfigurationError("The color of object number " + numero + " is incorrect");
 
                 int rotation = (int) objet["Rotation"].i;
                 // The rotation must be a multiple of 45. For 100°, the error suggests 90° because

@@ -288,22 +288,33 @@ namespace TangibleScript.Evaluation
             TangibleScriptCSharpParser.TermOpContext[] operations = context.termOp();
             // C# integer division truncates toward zero, and % keeps the sign of the dividend: -7
             // / 2 = -3 and -7 % 2 = -1.
-            int result = Visit(factors[0]).As<int>();
-
-            for (int i = 0; i < operations.Length; i++)
+            try
             {
-                TangibleScriptCSharpParser.TermOpContext operation = operations[i];
-                int value = Visit(factors[i + 1]).As<int>();
+                int result = Visit(factors[0]).As<int>();
 
-                if (operation.STAR() != null)
-                    result *= value;
-                else if (operation.DIV() != null)
-                    result /= value;
-                else if (operation.MOD() != null)
-                    result %= value;
+                for (int i = 0; i < operations.Length; i++)
+                {
+                    TangibleScriptCSharpParser.TermOpContext operation = operations[i];
+                    int value = Visit(factors[i + 1]).As<int>();
+
+                    if (operation.STAR() != null)
+                        result *= value;
+                    else if (operation.DIV() != null)
+                        result /= value;
+                    else if (operation.MOD() != null)
+                        result %= value;
+                }
+
+                return new Value(result);
             }
-
-            return new Value(result);
+            catch (InvalidCastException)
+            {
+                throw new TypeError("You can only multiply or divide integers", context.Start.Line);
+            }
+            catch (DivideByZeroException)
+            {
+                throw new ValueError("You can not divide by zero", context.Start.Line);
+            }
         }
 
         public override Value VisitFactor(TangibleScriptCSharpParser.FactorContext context)

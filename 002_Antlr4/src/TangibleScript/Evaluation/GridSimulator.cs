@@ -256,9 +256,9 @@ namespace TangibleScript.Evaluation
                 int xfinal = (int) endPos.x;
                 int yfinal = (int) endPos.y;
                 
-                // A step that would leave the grid keeps the object in place, and any remaining
-                // steps are still attempted.
-                if (yfinal < hauteur && xfinal < largeur && yfinal>-1 && xfinal>-1)
+                // A step that would leave the grid or enter another object's cell keeps the object
+                // in place, and any remaining steps are still attempted.
+                if (yfinal < hauteur && xfinal < largeur && yfinal>-1 && xfinal>-1 && grille[yfinal, xfinal] == 0)
                 {
                     // The old cell is cleared before the new one is written, so a step that ends
                     // on the same cell keeps the object.
