@@ -51,11 +51,11 @@ public static class CalibrationManager
         // Reads the existing file first so that entries for other resolutions are kept and only
         // the current one is replaced.
         JSONObject jsonObject = CalibrationFileExists() ? new JSONObject(File.ReadAllText(CalibrationPath)) : new JSONObject();
-        JSONObject jsonObject2 = new JSONObject();
-        jsonObject2.SetField(MinimumKey, new JSONObject(config.Minimum));
-        jsonObject2.SetField(MaximumKey, new JSONObject(config.Maximum));
-        jsonObject2.SetField(PrecisionKey, new JSONObject(config.Precision));
-        jsonObject.SetField(ResolutionKey, jsonObject2);
+        JSONObject resolutionEntry = new JSONObject();
+        resolutionEntry.SetField(MinimumKey, new JSONObject(config.Minimum));
+        resolutionEntry.SetField(MaximumKey, new JSONObject(config.Maximum));
+        resolutionEntry.SetField(PrecisionKey, new JSONObject(config.Precision));
+        jsonObject.SetField(ResolutionKey, resolutionEntry);
         File.WriteAllText(CalibrationPath, jsonObject.Print(true));
     }
 

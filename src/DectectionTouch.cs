@@ -892,13 +892,13 @@ public class DectectionTouch : MonoBehaviour
         }
         catch(Exception e) {
             Debug.Log(e.Message);
-            Action confirmer2 = () =>
+            Action confirmer = () =>
             {
                 // Pas d’interaction a faire
             };
             string message = "Erreur";
             string valeur = "L'enregistrement est en échec !!";
-            HFTDialog.MessageBox(message, valeur, confirmer2);
+            HFTDialog.MessageBox(message, valeur, confirmer);
         }
     }
 
@@ -933,15 +933,15 @@ public class DectectionTouch : MonoBehaviour
         int numeroObjet = 1;
         // Simple accès en lecture
         string path = Path.Combine(Application.streamingAssetsPath + "/forme", "forme_" + numeroObjet + ".json");
-        JSONObject b = new JSONObject(File.ReadAllText(path));
+        JSONObject json = new JSONObject(File.ReadAllText(path));
         
-        string resolution = b.GetField("resolution").str;
-        long numero = b.GetField("numero").i;
-        float precision = b.GetField("precision").f;
+        string resolution = json.GetField("resolution").str;
+        long numero = json.GetField("numero").i;
+        float precision = json.GetField("precision").f;
         Debug.Log("precision "+precision+", numero "+numero+", resolution "+resolution);
-        long pied = b.GetField("pied").i;
+        long pied = json.GetField("pied").i;
         Debug.Log("Nb sommet " + pied);
-        foreach (JSONObject sommet in b["sommets"].list)
+        foreach (JSONObject sommet in json["sommets"].list)
         {
             float x = sommet.GetField("x").f;
             float y = sommet.GetField("y").f;

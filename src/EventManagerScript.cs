@@ -57,8 +57,8 @@ public class EventManagerScript : MonoBehaviour
     /// </summary>
     private void identifierSession()
     {
-        string tmpsessionId = PlayerPrefs.GetString("sessionId");
-        if(tmpsessionId == null || tmpsessionId.Equals(string.Empty))
+        string storedSessionId = PlayerPrefs.GetString("sessionId");
+        if(storedSessionId == null || storedSessionId.Equals(string.Empty))
         {
             if(!Input.touchSupported) //PC
             {
@@ -71,7 +71,7 @@ public class EventManagerScript : MonoBehaviour
         }
         else
         {
-            sessionId.text = tmpsessionId;
+            sessionId.text = storedSessionId;
         }
         PlayerPrefs.SetString("sessionId", sessionId.text);
     }

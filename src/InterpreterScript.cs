@@ -623,10 +623,10 @@ public class InterpreterScript : MonoBehaviour
                     var currentInstruction=_uncheckedInstructions.GetAtFront();
                     if (currentInstruction != null)
                     {
-                        var index2 = currentInstruction.LineNumber - 1;
-                        if (index2 < lines.Length)
+                        var currentIndex = currentInstruction.LineNumber - 1;
+                        if (currentIndex < lines.Length)
                         {
-                            lines[index2].color = CurrentLineColor;
+                            lines[currentIndex].color = CurrentLineColor;
                         }
                     }
                     

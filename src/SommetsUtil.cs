@@ -16,9 +16,9 @@ public class SommetsUtil {
 	public static List<Sommet> opTranslation(List<Sommet> ensemble, Vecteur vecteur) {
 		List<Sommet> retour = new List<Sommet>();
 		foreach (Sommet s in ensemble) {
-			double deltaX = s.x + vecteur.getX();
-			double deltaY = s.y + vecteur.getY();
-			retour.Add(new Sommet(deltaX, deltaY));
+			double x = s.x + vecteur.getX();
+			double y = s.y + vecteur.getY();
+			retour.Add(new Sommet(x, y));
 		}
 		return retour;
 	}

@@ -305,8 +305,9 @@ public static class SquareProcessor
         bool rotationHoraire = Input.GetKeyDown(KeyCode.RightArrow);
         if (rotationAntiHoraire)
         {
-            // Adding 315 modulo 360 is the same as taking away 45 while staying in 0..359; a
-            // rotation key returns right away, so it never moves the piece in the same frame.
+            // Left adds 45; right adds 315, which modulo 360 is the same as taking away 45 while
+            // staying in 0..359. A rotation key returns right away, so it never moves the piece in
+            // the same frame.
             objTang._objectRotation = (objTang._objectRotation + 45)%360;
             retour.Add(objTang.Forme);
             return retour;
@@ -663,17 +664,17 @@ public static class SquareProcessor
         var squares = new List<Square>();
         var previousDistanceCount = 0;
         foreach(var distanceCount in distanceCounts) {
-            var commonEdges = new HashSet<Vector2>();
+            var commonVertices = new HashSet<Vector2>();
             for (int distanceLine = previousDistanceCount; distanceLine < previousDistanceCount + distanceCount; distanceLine++)
             {
                 var edge = edges[distanceLine];
                 var touches = edge.Key;
-                commonEdges.Add(touches.Key);
-                commonEdges.Add(touches.Value);
+                commonVertices.Add(touches.Key);
+                commonVertices.Add(touches.Value);
             }
 
             // Every set of four is tested, even the only one of exactly four points.
-            var potentialVerticesList = commonEdges.ToArray().Choose(4);
+            var potentialVerticesList = commonVertices.ToArray().Choose(4);
             foreach (var potentialVertices in potentialVerticesList)
             {
                 bool isSquare = true;
@@ -684,21 +685,21 @@ public static class SquareProcessor
                         sortedIndexes.Add(i);
                     }
                     // Orders the other three points by their distance from point 0; the nearest is
-                    // taken as a neighbour, so the name diagonalSortedIndex does not fit.
+                    // taken as a neighbour.
                     sortedIndexes.Sort((u, v) => Vector2.Distance(potentialVertices[0], potentialVertices[u]).CompareTo(Vector2.Distance(potentialVertices[0], potentialVertices[v])));
-                    var diagonalSortedIndex = sortedIndexes [0];
-                    var broadSortedIndexes = new List<int>();
+                    var nearestIndex = sortedIndexes [0];
+                    var indexesByDistanceToNearest = new List<int>();
                     for (int i = 0; i < 4; ++i) {
-                        if (i != diagonalSortedIndex) {
-                            broadSortedIndexes.Add (i);
+                        if (i != nearestIndex) {
+                            indexesByDistanceToNearest.Add (i);
                         }
                     }
-                    broadSortedIndexes.Sort((u, v) => Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[u]).CompareTo(Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[v])));
+                    indexesByDistanceToNearest.Sort((u, v) => Vector2.Distance(potentialVertices[nearestIndex], potentialVertices[u]).CompareTo(Vector2.Distance(potentialVertices[nearestIndex], potentialVertices[v])));
                     // Compares two side lengths from point 0, then the two diagonals, then two
                     // more sides, each within precision.
-                    isSquare = Mathf.Abs(Vector2.Distance(potentialVertices[0], potentialVertices[diagonalSortedIndex]) - Vector2.Distance(potentialVertices[0], potentialVertices[sortedIndexes[1]])) <= precision
-                    && Mathf.Abs(Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[sortedIndexes[1]]) - Vector2.Distance(potentialVertices[0], potentialVertices[sortedIndexes[2]])) <= precision
-                    && Mathf.Abs(Vector2.Distance(potentialVertices[0], potentialVertices[diagonalSortedIndex]) - Vector2.Distance(potentialVertices[diagonalSortedIndex], potentialVertices[broadSortedIndexes[1]])) <= precision;
+                    isSquare = Mathf.Abs(Vector2.Distance(potentialVertices[0], potentialVertices[nearestIndex]) - Vector2.Distance(potentialVertices[0], potentialVertices[sortedIndexes[1]])) <= precision
+                    && Mathf.Abs(Vector2.Distance(potentialVertices[nearestIndex], potentialVertices[sortedIndexes[1]]) - Vector2.Distance(potentialVertices[0], potentialVertices[sortedIndexes[2]])) <= precision
+                    && Mathf.Abs(Vector2.Distance(potentialVertices[0], potentialVertices[nearestIndex]) - Vector2.Distance(potentialVertices[nearestIndex], potentialVertices[indexesByDistanceToNearest[1]])) <= precision;
                 }
                 if (!isSquare)
                 {

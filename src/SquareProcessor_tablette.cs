@@ -528,14 +528,14 @@ public static class SquareProcessor_tablette {
 			// A HashSet is used because edges in a block share endpoints. With exactly 4 points, 6
 			// edges still collapse to 4 vertices here. Vector2 equality is exact, so only
 			// identical touch positions merge.
-			var potentialSquares = new HashSet<Vector2>();
+			var blockVertices = new HashSet<Vector2>();
 			for (var i = previousEdgeBlocksLength; i < previousEdgeBlocksLength + edgeBlockLength; i++) {
 				var pair = edges[i].Key;
-				potentialSquares.Add(pair.Key);
-				potentialSquares.Add(pair.Value);
+				blockVertices.Add(pair.Key);
+				blockVertices.Add(pair.Value);
 			}
 
-			foreach (var potentialVertices in potentialSquares.ToArray().Choose(4)) {
+			foreach (var potentialVertices in blockVertices.ToArray().Choose(4)) {
 				var isASquare = true;
 
 				// Each 4-subset, even the only one of exactly 4 points, must pass the side and

@@ -40,7 +40,7 @@ public class TangibleObjectScript : MonoBehaviour
     private BoxCollider2D _backwardCollider;
 
     private Forme _forme;
-    private Forme zrForme; // l'orientation de la forme par rapport au joueur
+    private Forme derniereFormePresente; // l'orientation de la forme par rapport au joueur
     private GameObject _occupiedCell; // The cell currently occupied.
 
 
@@ -273,12 +273,12 @@ public class TangibleObjectScript : MonoBehaviour
     public void Configure(GridScript gridScript, int objectNumber, GameObject occupiedCell, int arrowRotation, Color cellColor, Forme figure)
     {
         // Colliders
-        BoxCollider2D[] tmpColliders = GetComponents<BoxCollider2D>();
+        BoxCollider2D[] colliders = GetComponents<BoxCollider2D>();
 
         // Index 2 is used for the backward collider, so the object needs at least three
         // BoxCollider2D components, in that order.
-        _forwardCollider = tmpColliders[0];
-        _backwardCollider = tmpColliders[2];
+        _forwardCollider = colliders[0];
+        _backwardCollider = colliders[2];
 
         // Save
         this.GridScript = gridScript;
@@ -294,11 +294,11 @@ public class TangibleObjectScript : MonoBehaviour
         this.OccupiedCell = occupiedCell;
         transform.position = OccupiedCell.transform.position;
         this._objectRotation = arrowRotation;
-        // Forme must be set before zrForme is built because zrForme copies its precision from
-        // formeOrigine.
+        // Forme must be set before derniereFormePresente is built because derniereFormePresente
+        // copies its precision from formeOrigine.
         this.Forme = figure; // la forme envoyée par l'analyseur fonctionne du côté du joeur, mais pas du côté du grand écran. 
-        zrForme =new Forme( figure.lesSommets);
-        zrForme.precision = formeOrigine.precision;
+        derniereFormePresente =new Forme( figure.lesSommets);
+        derniereFormePresente.precision = formeOrigine.precision;
         // Snapped to the nearest multiple of 45, for example 100 gives 90 and 113 gives 135.
         this.ArrowRotation = 45 * Mathf.RoundToInt(arrowRotation / 45.0f);
 
@@ -360,8 +360,8 @@ public class TangibleObjectScript : MonoBehaviour
     public void ApplyUserInteraction(Forme formePresente)
     {
         // The new shape inherits the precision of the previous one before replacing it.
-        formePresente.precision = zrForme.precision;
-        zrForme = formePresente;
+        formePresente.precision = derniereFormePresente.precision;
+        derniereFormePresente = formePresente;
         Movement? movement = null;
         
         Sommet centre = SommetsUtil.getCentre(formePresente.lesSommets);

@@ -62,9 +62,9 @@ public class Tracking
 	private void ajouterFormeModele(string nomFichier, string resolution)
 	{
 		string content = File.ReadAllText (nomFichier);
-		JSONObject j = new JSONObject (content);
+		JSONObject json = new JSONObject (content);
 		
-		string res = j.GetField("resolution").str;
+		string res = json.GetField("resolution").str;
 		
 		// Eviter de charger les formes destinés à d'autres résolutions d'écran
 		if (!resolution.Equals(res))
@@ -74,11 +74,11 @@ public class Tracking
 		
 		// The numero links a found shape back to its model in getModelCorrespondant, so two models
 		// sharing a numero would make the later one unreachable.
-		int numero = (int)j.GetField("numero").i;
-		double precision = j.GetField("precision").f;
+		int numero = (int)json.GetField("numero").i;
+		double precision = json.GetField("precision").f;
 		
 		List<Sommet> lesSommets = new List<Sommet>();
-		foreach (JSONObject sommets in j["sommets"].list)
+		foreach (JSONObject sommets in json["sommets"].list)
 		{
 			double x = sommets.GetField("x").f;
 			double y = sommets.GetField ("y").f;
@@ -293,22 +293,22 @@ public class Tracking
 	 * sinon retourner false et faire association des sommets */
 	private bool isToucheHorsForme(Forme forme)
 	{
-		List<Sommet> horsFormeCopy = forme.lesSommets;
+		List<Sommet> sommetsForme = forme.lesSommets;
 		int nbCorrespondant = 0;
-		for (int i = 0; i < horsFormeCopy.Count; i++)
+		for (int i = 0; i < sommetsForme.Count; i++)
 		{
 			// Contains relies on Sommet equality, and the detected shape's points are taken to be
 			// the same objects or values as those in the cloud.
-			if (horsForme.Contains(horsFormeCopy[i]))
+			if (horsForme.Contains(sommetsForme[i]))
 			{
 				nbCorrespondant++;
 			}
 		}
 		if (nbCorrespondant == forme.getNombreSommet())
 		{
-			for (int i = 0; i < horsFormeCopy.Count; i++)
+			for (int i = 0; i < sommetsForme.Count; i++)
 			{
-				horsForme.Remove(horsFormeCopy[i]);
+				horsForme.Remove(sommetsForme[i]);
 				associerSuiviForme(forme, i);
 			}
 		}

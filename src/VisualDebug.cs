@@ -88,14 +88,14 @@ public class VisualDebug
     {
         //This function draws a cross around a point with arbitrary size and direction.
         float distanceFromCenter = crossSize / 2.0f;
-        Vector3 horizontalToCenter = new Vector3(0, distanceFromCenter);
-        Vector3 verticalToCenter = new Vector3(distanceFromCenter, 0);
+        Vector3 verticalToCenter = new Vector3(0, distanceFromCenter);
+        Vector3 horizontalToCenter = new Vector3(distanceFromCenter, 0);
 
         Quaternion rotationQuaternion = Quaternion.Euler(0, 0, rotation);
 
-        DrawLine(center, MathUtil.RotateAroundPoint(center + horizontalToCenter, center, rotationQuaternion), crossColor, crossThickness);
-        DrawLine(center, MathUtil.RotateAroundPoint(center - horizontalToCenter, center, rotationQuaternion), crossColor, crossThickness);
         DrawLine(center, MathUtil.RotateAroundPoint(center + verticalToCenter, center, rotationQuaternion), crossColor, crossThickness);
         DrawLine(center, MathUtil.RotateAroundPoint(center - verticalToCenter, center, rotationQuaternion), crossColor, crossThickness);
+        DrawLine(center, MathUtil.RotateAroundPoint(center + horizontalToCenter, center, rotationQuaternion), crossColor, crossThickness);
+        DrawLine(center, MathUtil.RotateAroundPoint(center - horizontalToCenter, center, rotationQuaternion), crossColor, crossThickness);
     }
 }
