@@ -171,8 +171,7 @@ public class CalibrationScript : MonoBehaviour
                     ImageState = ImageState.ContinueSpinner;
                 }
                 _totalCenterTime += Time.deltaTime;
-                // Fills over 3 seconds, matching TimeToWait.
-                CenterImage.fillAmount = Mathf.Min(_totalCenterTime / 3f, 1);
+                CenterImage.fillAmount = Mathf.Min(_totalCenterTime / TimeToWait, 1);
                 if(_totalCenterTime >= TimeToWait)
                 {
                     Continue();

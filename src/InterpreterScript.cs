@@ -136,7 +136,7 @@ public class InterpreterScript : MonoBehaviour
         // Level numbers index scriptNames directly, so they must be between 0 and the number of
         // scripts found, minus 1.
         var scriptName = scriptNames[niveauCourant];
-        var scriptPath = Path.Combine(Application.streamingAssetsPath, scriptName + ".tsc");
+        var scriptPath = Path.Combine(Application.streamingAssetsPath, scriptName + ScriptExtension);
         afficherSourceScript(scriptPath);
         var gridConfiguration = new GridConfiguration(scriptName);
         GridScript.GridConfig = gridConfiguration;
@@ -438,8 +438,7 @@ public class InterpreterScript : MonoBehaviour
                 y--;
             break;
         }
-        Vector2 newVect = new Vector2(x,y);
-        return newVect;
+        return new Vector2(x,y);
     }
 
     /// <summary>

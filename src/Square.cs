@@ -90,7 +90,7 @@ public class Square
         {
             // Floors the angle, where GetClosestRotation rounds it, so the two can differ by one
             // degree.
-            return Mathf.Floor(MathUtil.SignedAngle(Vector2.right, RightmostVertex - Center)) + 45; ;
+            return Mathf.Floor(MathUtil.SignedAngle(Vector2.right, RightmostVertex - Center)) + 45;
         }
     }
 }

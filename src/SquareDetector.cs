@@ -80,7 +80,7 @@ public class SquareDetector : MonoBehaviour
 				int i=0;
 				// The matched object is removed from objs so that the loop below treats it as
 				// detected this frame.
-				while(i<objs.Length && (objs[i] == null || !((TangibleObjectScript)objs[i].GetComponent<TangibleObjectScript>()).Equals(tangibleObject)))
+				while(i<objs.Length && (objs[i] == null || !objs[i].GetComponent<TangibleObjectScript>().Equals(tangibleObject)))
 					i++;
 				if(i < objs.Length	)
 					objs[i] = null;

@@ -327,7 +327,7 @@ public static class SquareProcessor
         {
             // Up steps in the opposite direction to Down; both move along the piece's heading in
             // steps of 1.1.
-            increment = -1.1f * 1;
+            increment = -1.1f;
         }
         if (Input.GetKeyDown(KeyCode.DownArrow) || Input.GetKeyDown(KeyCode.UpArrow))
         {
@@ -604,8 +604,7 @@ public static class SquareProcessor
         if (hits.Count == 0) { return null; }
         hits.Sort(new RaycastHitDistanceComparer());
         var closestHit = hits.First();
-        TangibleObjectScript touchedObject = closestHit.transform.gameObject.GetComponent<TangibleObjectScript>();
-        return touchedObject;
+        return closestHit.transform.gameObject.GetComponent<TangibleObjectScript>();
     }
 
     /// <summary>

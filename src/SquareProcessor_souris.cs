@@ -388,8 +388,7 @@ public static class SquareProcessor_souris{
             // distance along the ray.
             raycastHits.Sort(new RaycastHitDistanceComparer());
             RaycastHit2D hit = raycastHits.First();
-			TangibleObjectScript test = hit.transform.gameObject.GetComponent<TangibleObjectScript> ();
-			return test;
+			return hit.transform.gameObject.GetComponent<TangibleObjectScript> ();
 		}
 	}
 

@@ -467,9 +467,7 @@ public static class SquareProcessor_tablette {
 		result.Sort(new RaycastHitDistanceComparer());
 
 		var closestRaycastHit = result.First();
-		var objTemp = closestRaycastHit.transform.gameObject.GetComponent<TangibleObjectScript>();
-
-		return objTemp;
+		return closestRaycastHit.transform.gameObject.GetComponent<TangibleObjectScript>();
 	}
 
 	internal class RaycastHitDistanceComparer : IComparer<RaycastHit2D> {

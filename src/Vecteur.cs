@@ -80,9 +80,7 @@ public class Vecteur
         // For unit vectors, |a-b|² = 2 - 2a·b, so this equals the dot product. This holds only
         // when this vector starts at the origin with length 1; for example (1,0) and (0,1) give a
         // distance² of 2 and a result of 0.
-        double prodscal = ((2.0 - (dif.taille*dif.taille)))/2.0;
-        
-        return prodscal;
+        return (2.0 - (dif.taille*dif.taille))/2.0;
     }
     
     // Ajouter le vecteur à ce vecteur (sert dans le calcul de moyenne)
@@ -92,8 +90,7 @@ public class Vecteur
         // summing normalised vectors from the origin builds a running total.
         double x = vecteur.getX() + fin.x;
         double y = vecteur.getY() + fin.y;
-        Vecteur newVect = new Vecteur(debut, new Sommet(x,y));
-        return newVect;
+        return new Vecteur(debut, new Sommet(x,y));
     }
     
     public override string ToString()

@@ -57,11 +57,9 @@ namespace TangibleScript.Evaluation
             // Save the instruction
             _evaluatedInstructions.Add(new AssignInstruction(context.Start.Line, name, value));
 
-            Value result = value;
+            _memory[name] = value;
 
-            _memory[name] = result;
-
-            return result;
+            return value;
         }
 
         public override Value VisitMoveStmt(TangibleScriptCSharpParser.MoveStmtContext context)
@@ -373,8 +371,7 @@ namespace TangibleScript.Evaluation
             // literal with int.Parse.
             if (context.GetText().StartsWith("devantobjet"))
             {
-                Value num = VisitStatFrontStmt(context.statFrontStmt());
-                return num;
+                return VisitStatFrontStmt(context.statFrontStmt());
             }
             return new Value(int.Parse(context.GetText()));
             
