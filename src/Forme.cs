@@ -43,9 +43,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Porteses the segmentde taille.
+	/// Whether a side has this length, within precision.
 	/// </summary>
-	/// <returns><c>true</c>, if segmentde taille was porteses, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if a side has that length, <c>false</c> otherwise.</returns>
 	/// <param name="taille">Taille.</param>
 	public bool porteSegmentdeTaille(double taille) {
 		int i = 0;
@@ -62,9 +62,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Estses the sommet de rang.
+	/// Whether two of the vertex's vectors have the length of a side next to vertex rang.
 	/// </summary>
-	/// <returns><c>true</c>, if sommet de rang was estses, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if the vertex can stand for vertex rang, <c>false</c> otherwise.</returns>
 	/// <param name="gv">Gv.</param>
 	/// <param name="sommet">Sommet.</param>
 	/// <param name="rang">Rang.</param>
@@ -90,9 +90,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Ises the cycle.
+	/// Whether the other shape has the same vectors in any order: the same polygon from another start.
 	/// </summary>
-	/// <returns><c>true</c>, if cycle was ised, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if both shapes are the same cycle, <c>false</c> otherwise.</returns>
 	/// <param name="autre">Autre.</param>
 	public bool isCycle(Forme autre) {
 		if (lesVecteurs.Count != autre.lesVecteurs.Count) {
@@ -107,9 +107,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Consecutif the specified tailleA and tailleB.
+	/// Whether, in vector order, the side of length tailleA is followed by a side of length tailleB.
 	/// </summary>
-	/// <returns><c>true</c>, if consecutif was ised, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if the two lengths are consecutive sides, <c>false</c> otherwise.</returns>
 	/// <param name="tailleA">Taille a.</param>
 	/// <param name="tailleB">Taille b.</param>
 	public bool consecutif(double tailleA, double tailleB) {
@@ -138,7 +138,7 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Calculs the moyenne rotation.
+	/// Sets rotation to this shape's turn against the reference, measured on the longest side.
 	/// </summary>
 	/// <param name="referentiel">Referentiel.</param>
 	public void calculMoyenneRotation(Forme referentiel) {
@@ -208,9 +208,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Ops the rotation.
+	/// Whether every side is turned from the reference's by the first side's turn, within 45°.
 	/// </summary>
-	/// <returns><c>true</c>, if rotation was oped, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if the sides turn alike, <c>false</c> otherwise.</returns>
 	/// <param name="referentiel">Referentiel.</param>
 	bool opRotation(Forme referentiel) {
 		Vecteur v = referentiel.lesVecteurs[0];
@@ -234,9 +234,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Calculs the angle rotation.
+	/// Sets rotation to the first side's turn against the reference when every side turns alike, within 15°.
 	/// </summary>
-	/// <returns><c>true</c>, if angle rotation was calculed, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if the sides turn alike, <c>false</c> otherwise.</returns>
 	/// <param name="referentiel">Referentiel.</param>
 	public bool calculAngleRotation(Forme referentiel) {
 		if (lesVecteurs.Count != referentiel.lesVecteurs.Count) {
@@ -268,9 +268,9 @@ public class Forme : IComparable {
 	}
 
 	/// <summary>
-	/// Isses the symetrie de.
+	/// Whether some sides, but not all, are the opposite of the model's.
 	/// </summary>
-	/// <returns><c>true</c>, if symetrie de was issed, <c>false</c> otherwise.</returns>
+	/// <returns><c>true</c> if the shape is a mirror image of the model, <c>false</c> otherwise.</returns>
 	public bool isSymetrieDe(Forme modele) {
 		int nbVecteursTailleNulle = 0;
 		for (int i = 0; i < lesVecteurs.Count; i++) {

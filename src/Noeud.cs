@@ -44,7 +44,7 @@ public class Noeud {
 	}
 
 	/// <summary>
-	/// Ajouters the fils.
+	/// Adds the node as a child unless its vertex is already an ancestor; back on the root's vertex, the cycle closes.
 	/// </summary>
 	/// <param name="noeud">Noeud.</param>
 	public void ajouterFils(Noeud noeud) {
@@ -129,7 +129,7 @@ public class Noeud {
 	}
 
 	/// <summary>
-	/// Supprimers the forme non finie.
+	/// Removes this node when it is a leaf that did not close the cycle.
 	/// </summary>
     public void supprimerFormeNonFinie() {
         // A leaf that did not close the cycle is removed, and supprimerFils repeats the check
@@ -159,7 +159,7 @@ public class Noeud {
 	}
 
 	/// <summary>
-	/// Supprimers the fils.
+	/// Removes the child, then this node if it is left an unfinished leaf.
 	/// </summary>
 	/// <param name="noeud">Noeud.</param>
 	void supprimerFils(Noeud noeud) {

@@ -84,9 +84,9 @@ public class Reconnaissance {
     }
 
 	/// <summary>
-	/// Eliminers the symetries.
+	/// Keeps the shapes whose sides all turn alike against the model, which drops mirror images.
 	/// </summary>
-	/// <returns>The symetries.</returns>
+	/// <returns>The shapes kept.</returns>
 	/// <param name="formes">Formes.</param>
     List<Forme> eliminerSymetries(List<Forme> formes) {
         List<Forme> retour = new List<Forme>();
@@ -99,7 +99,7 @@ public class Reconnaissance {
     }
 
 	/// <summary>
-	/// Libers the arbre.
+	/// Takes the tree apart, leaves first.
 	/// </summary>
     void libererArbre(Noeud racine) {
         // Each pass frees the current leaves, exposing their parents as new leaves, until the root
@@ -113,7 +113,7 @@ public class Reconnaissance {
     }
 
 	/// <summary>
-	/// Ajouters the forme.
+	/// Adds the shape unless the list already holds the same cycle.
 	/// </summary>
 	void ajouterForme(List<Forme> liste, Forme forme) {
 		int i = 0;
@@ -144,7 +144,7 @@ public class Reconnaissance {
 	}
 
 	/// <summary>
-	/// Filtrers the sommet compatible.
+	/// Keeps the vertices whose vectors hold two consecutive sides of the model.
 	/// </summary>
 	void filtrerSommetCompatible(List<Sommet> sommetEnTest) {
 		List<Sommet> retour = new List<Sommet>();
@@ -172,7 +172,7 @@ public class Reconnaissance {
 	}
 
 	/// <summary>
-	/// Determinerse the vecteurs.
+	/// Stores the vector of each ordered pair of points whose length is a side of the model.
 	/// </summary>
 	void determinerLesVecteur() {
 		// One scratch vector is reused for all n(n-1) ordered pairs; 36 points give 1260 checks.
@@ -197,7 +197,7 @@ public class Reconnaissance {
 	}
 
 	/// <summary>
-	/// Validations the detection possible.
+	/// Checks that there is a model and a cloud large enough to hold it.
 	/// </summary>
 	void validationDetectionPossible() {
 		// Throws ArgumentException when there is no model, the cloud is empty, or the cloud has

@@ -62,9 +62,9 @@ public class Sommet {
 	}
 
 	/// <summary>
-	/// Atteinds the A partir.
+	/// The vertices this one reaches through its vectors, apart from deb.
 	/// </summary>
-	/// <returns>The AP partir.</returns>
+	/// <returns>The vertices reached.</returns>
 	/// <param name="deb">Deb.</param>
 	public List<Sommet> atteindAPartir(GereVecteur gv, Sommet deb) {
 		List<Vecteur> vects = gv.getVecteur(this);

@@ -8,7 +8,7 @@ public class SommetsUtil {
 	}
 
 	/// <summary>
-	/// Ops the translation.
+	/// Moves every point by the vector.
 	/// </summary>
 	/// <returns>j'applique le vecteur fournit a chaque points de l'ensemble</returns>
 	/// <param name="ensemble">Ensemble.</param>
@@ -24,7 +24,7 @@ public class SommetsUtil {
 	}
 
 	/// <summary>
-	/// Ops the rotation.
+	/// Turns the points by angle degrees about their centre.
 	/// </summary>
 	/// <returns>The rotation, a chaque sommets.</returns>
 	/// <param name="ensemble">Ensemble.</param>

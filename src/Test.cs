@@ -37,7 +37,7 @@ public class Test : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Lancers the test.
+	/// Logs how many copies of the model the small cloud holds.
 	/// </summary>
 	public void LancerTest() {
 		UnityEngine.Debug.Log("Ok");
@@ -113,14 +113,14 @@ public class Test : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Creers the forme.
+	/// The model: the triangle of getSommets.
 	/// </summary>
 	Forme creerForme() {
 		return new Forme(getSommets());
 	}
 
 	/// <summary>
-	/// Creers the nuage.
+	/// A cloud holding the triangle twice.
 	/// </summary>
 	List<Sommet> creerNuage() {
 		List<Sommet> tmp = getSommets();
