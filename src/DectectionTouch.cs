@@ -544,10 +544,10 @@ public class DectectionTouch : MonoBehaviour
                 forme.precision = 4;
                 // Recognition runs the best shape against the points of all accepted captures;
                 // forme.precision is forced to 4 before this first attempt.
-                Reconnaissance exp = new Reconnaissance();
-                exp.modele = forme;
-                exp.nuage = nuage;
-                List<Forme> trouves = exp.detecter();
+                Reconnaissance reconnaissance = new Reconnaissance();
+                reconnaissance.modele = forme;
+                reconnaissance.nuage = nuage;
+                List<Forme> trouves = reconnaissance.detecter();
                 // Arrêt des captures
                 informations.text = "forme :" + trouves.Count + " prec ("+forme.precision+")";
                 traitementTermine = true;
@@ -580,9 +580,9 @@ public class DectectionTouch : MonoBehaviour
             autre.Add(point);
         }
         // Il faut supprimer tous les points formes trouvées.
-        foreach (Forme exp in formes)
+        foreach (Forme trouvee in formes)
         {
-            List<Sommet> exclus = exp.lesSommets;
+            List<Sommet> exclus = trouvee.lesSommets;
             for (int i=0; i<exclus.Count; i++)
             {
                 // Remove drops only the first equal item; whether a match is by reference depends
@@ -829,20 +829,20 @@ public class DectectionTouch : MonoBehaviour
     /** Ajustement precision forme */
     public void augmenterReconnaissance()
     {
-        Reconnaissance exp = new Reconnaissance();
-        exp.modele = forme;
-        exp.nuage = nuage;
+        Reconnaissance reconnaissance = new Reconnaissance();
+        reconnaissance.modele = forme;
+        reconnaissance.nuage = nuage;
 
-        List<Forme> trouves = exp.detecter();
+        List<Forme> trouves = reconnaissance.detecter();
         if (ajusterPrecision(trouves))
         {
             // Il faut augmenter la precision
             // Mais considerer qu’il y a un delta de detection
             forme.precision = forme.precision + 0.33;
-            exp = new Reconnaissance();
-            exp.modele = forme;
-            exp.nuage = nuage;
-            trouves = exp.detecter();
+            reconnaissance = new Reconnaissance();
+            reconnaissance.modele = forme;
+            reconnaissance.nuage = nuage;
+            trouves = reconnaissance.detecter();
             informations.text = "forme :" + trouves.Count + " prec (" + forme.precision + ")";
             traceForme(trouves);
         }

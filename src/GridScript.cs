@@ -57,24 +57,24 @@ public class GridScript : MonoBehaviour {
 		GameObject gridOrigin = GameObject.FindGameObjectWithTag ("GridOrigin");
 
 		// Destruction des cellules existantes
-		GameObject[] cellsAlreadyInstanciated = GameObject.FindGameObjectsWithTag ("Cell");
+		GameObject[] alreadyInstanciated = GameObject.FindGameObjectsWithTag ("Cell");
 
-		if (cellsAlreadyInstanciated.Count() > 0)
+		if (alreadyInstanciated.Count() > 0)
 		{
-			for (int i = 0; i < cellsAlreadyInstanciated.Count(); i++)
+			for (int i = 0; i < alreadyInstanciated.Count(); i++)
 			{
-				DestroyImmediate (cellsAlreadyInstanciated [i]);
+				DestroyImmediate (alreadyInstanciated [i]);
 			}
 		}
 
 		//destruction des objets code présents
-		cellsAlreadyInstanciated = GameObject.FindGameObjectsWithTag ("TangibleObject");
+		alreadyInstanciated = GameObject.FindGameObjectsWithTag ("TangibleObject");
 		
-		if (cellsAlreadyInstanciated.Count() > 0)
+		if (alreadyInstanciated.Count() > 0)
 		{
-			for (int i = 0; i < cellsAlreadyInstanciated.Count(); i++)
+			for (int i = 0; i < alreadyInstanciated.Count(); i++)
 			{
-				DestroyImmediate (cellsAlreadyInstanciated [i]);
+				DestroyImmediate (alreadyInstanciated [i]);
 			}
 		}
 		

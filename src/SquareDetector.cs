@@ -40,16 +40,16 @@ public class SquareDetector : MonoBehaviour
 		// Mouse and touch modes build squares from the object scripts; otherwise squares come from
 		// the camera-based processor on TangibleLayer.
 		if(GameModeManager.CurrentInteractionType.Equals(InteractionType.UniquementSouris)){
-			TangibleObjectScript[] objcl = new TangibleObjectScript[objs.Length];
+			TangibleObjectScript[] tangibleObjects = new TangibleObjectScript[objs.Length];
 			for(int i=0; i<objs.Length; i++)
-				objcl[i] = objs[i].GetComponent<TangibleObjectScript>();
-			squares = SquareProcessor_souris.GetSquares(_calibration, objcl);
+				tangibleObjects[i] = objs[i].GetComponent<TangibleObjectScript>();
+			squares = SquareProcessor_souris.GetSquares(_calibration, tangibleObjects);
 		}
 		else if(GameModeManager.CurrentInteractionType.Equals(InteractionType.UniquementTactile)){
-			TangibleObjectScript[] objcl = new TangibleObjectScript[objs.Length];
+			TangibleObjectScript[] tangibleObjects = new TangibleObjectScript[objs.Length];
 			for(int i=0; i<objs.Length; i++)
-				objcl[i] = objs[i].GetComponent<TangibleObjectScript>();
-			squares = SquareProcessor_tablette.GetSquares(_calibration, objcl);
+				tangibleObjects[i] = objs[i].GetComponent<TangibleObjectScript>();
+			squares = SquareProcessor_tablette.GetSquares(_calibration, tangibleObjects);
 		}
 		else{
 			squares = SquareProcessor.GetSquares(_calibration, _layer);
@@ -108,7 +108,7 @@ public class SquareDetector : MonoBehaviour
 	/// Applies shapes from SquareProcessor.GetForme to objects found by number. Objects with no
 	/// shape this frame go back to their default colour.
 	/// </summary>
-	private void Update2() {
+	private void UpdateFromShapes() {
 		if(GameModeManager.CurrentGameMode.Equals(GameMode.Automatic)){
 			return;	
 		}
@@ -118,13 +118,13 @@ public class SquareDetector : MonoBehaviour
 			return;
 		// Indexed by object number, so object numbers must lie between 0 and 9.
 		int[] tab = new int[10];
-		TangibleObjectScript[] objects2 = new TangibleObjectScript[objects.Length];
+		TangibleObjectScript[] tangibleObjects = new TangibleObjectScript[objects.Length];
 		for (int i = 0; i< objects.Length; i++)
 		{
-			objects2[i] = objects[i].GetComponent<TangibleObjectScript>();
+			tangibleObjects[i] = objects[i].GetComponent<TangibleObjectScript>();
 		}
 
-		var formes = SquareProcessor.GetForme (objects2);
+		var formes = SquareProcessor.GetForme (tangibleObjects);
 		if (formes == null) {
 			return;
 		}
